@@ -1,4 +1,4 @@
-using Teotihuacan.Entities.Enemy;
+using static Teotihuacan.Entities.Enemy;
 using System.Collections.Generic;
 using System.Linq;
 namespace Teotihuacan.GameData 

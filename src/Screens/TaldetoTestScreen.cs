@@ -6,12 +6,9 @@ using FlatRedBall.Instructions;
 using FlatRedBall.Math;
 using FlatRedBall.Graphics;
 using FlatRedBall.Screens;
-using FlatRedBall.TileCollisions;
 #if FRB_XNA || SILVERLIGHT
 using Keys = Microsoft.Xna.Framework.Input.Keys;
 #endif
-using FlatRedBall.Localization;
-using FlatRedBall.Graphics.Text;
 
 namespace Teotihuacan.Screens
 {

@@ -1,0 +1,20 @@
+using Gum.DataTypes;
+using GumRuntime;
+
+namespace Teotihuacan
+{
+    public static partial class GlobalContent
+    {
+        public static GumProjectSave GumProject { get; private set; }
+
+        /// <summary>
+        /// Loads the Gum project and registers each Gum runtime under its element's name, so that
+        /// loading a screen or component builds its children as those runtimes.
+        /// </summary>
+        public static void Initialize()
+        {
+            FlatRedBall.Gum.GumIdb.StaticInitialize("content/gumproject/gumproject.gumx");
+            GumProject = Gum.Managers.ObjectFinder.Self.GumProjectSave;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the FlatRedBall engine: a plain object with a position and a parent.
+namespace FlatRedBall
+{
+    public class PositionedObject
+    {
+        public string Name { get; set; }
+        public float X { get; set; }
+        public float Y { get; set; }
+        public float Z { get; set; }
+        public float RelativeX { get; set; }
+        public float RelativeZ { get; set; }
+        public PositionedObject Parent { get; set; }
+    }
+}
