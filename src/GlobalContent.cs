@@ -15,6 +15,14 @@ namespace Teotihuacan
         {
             FlatRedBall.Gum.GumIdb.StaticInitialize("content/gumproject/gumproject.gumx");
             GumProject = Gum.Managers.ObjectFinder.Self.GumProjectSave;
+
+            ElementSaveExtensions.RegisterGueInstantiationType("Container", typeof(GumRuntimes.ContainerRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("Sprite", typeof(GumRuntimes.SpriteRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("Text", typeof(GumRuntimes.TextRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("ColoredRectangle", typeof(GumRuntimes.ColoredRectangleRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/Button", typeof(GumRuntimes.DefaultForms.ButtonRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("GameOver", typeof(GumRuntimes.GameOverRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("Menus/MenuParts/GodTopGradient", typeof(GumRuntimes.Menus.MenuParts.GodTopGradientRuntime));
         }
     }
 }

@@ -7,10 +7,7 @@ using FlatRedBall.Math;
 using FlatRedBall.Graphics;
 using Teotihuacan.GumRuntimes;
 using FlatRedBall.Screens;
-using FlatRedBall.TileCollisions;
 using Keys = Microsoft.Xna.Framework.Input.Keys;
-using FlatRedBall.Localization;
-using FlatRedBall.Graphics.Text;
 
 namespace Teotihuacan.Screens
 {
