@@ -1,6 +1,6 @@
 namespace Teotihuacan.Entities
 {
-    public partial class Enemy
+    public partial class Enemy : FlatRedBall.PositionedObject
     {
         /// <summary>
         /// The kinds of enemy that a level's waves spawn.
@@ -12,6 +12,23 @@ namespace Teotihuacan.Entities
             Suicider,
             SuiciderFast,
             Boss
+        }
+
+        public string ContentManagerName { get; }
+
+        public Enemy(string contentManagerName, bool createNewListsAndEntities)
+        {
+            ContentManagerName = contentManagerName;
+        }
+
+        public virtual void AddToManagers(FlatRedBall.Graphics.Layer layerToAddTo)
+        {
+            FlatRedBall.SpriteManager.AddPositionedObject(this);
+        }
+
+        public virtual void Destroy()
+        {
+            FlatRedBall.SpriteManager.RemovePositionedObject(this);
         }
     }
 }

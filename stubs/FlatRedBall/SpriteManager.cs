@@ -10,10 +10,27 @@ namespace FlatRedBall
     public static class SpriteManager
     {
         static readonly List<Sprite> automaticallyUpdatedSprites = new List<Sprite>();
+        static readonly List<PositionedObject> managedPositionedObjects = new List<PositionedObject>();
 
         public static Camera Camera { get; } = new Camera();
 
         public static IReadOnlyList<Sprite> AutomaticallyUpdatedSprites => automaticallyUpdatedSprites;
+
+        public static IReadOnlyList<PositionedObject> ManagedPositionedObjects => managedPositionedObjects;
+
+        public static void AddPositionedObject(PositionedObject positionedObject)
+        {
+            managedPositionedObjects.Add(positionedObject);
+        }
+
+        /// <summary>
+        /// Takes the object out of the managers and out of every PositionedObjectList that holds it.
+        /// </summary>
+        public static void RemovePositionedObject(PositionedObject positionedObject)
+        {
+            managedPositionedObjects.Remove(positionedObject);
+            positionedObject.RemoveSelfFromListsBelongingTo();
+        }
 
         public static Sprite AddSprite(Sprite sprite)
         {

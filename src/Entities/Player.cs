@@ -1,0 +1,22 @@
+namespace Teotihuacan.Entities
+{
+    public partial class Player : FlatRedBall.PositionedObject
+    {
+        public string ContentManagerName { get; }
+
+        public Player(string contentManagerName, bool createNewListsAndEntities)
+        {
+            ContentManagerName = contentManagerName;
+        }
+
+        public virtual void AddToManagers(FlatRedBall.Graphics.Layer layerToAddTo)
+        {
+            FlatRedBall.SpriteManager.AddPositionedObject(this);
+        }
+
+        public virtual void Destroy()
+        {
+            FlatRedBall.SpriteManager.RemovePositionedObject(this);
+        }
+    }
+}
