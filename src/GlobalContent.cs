@@ -21,6 +21,9 @@ namespace Teotihuacan
             ElementSaveExtensions.RegisterGueInstantiationType("Text", typeof(GumRuntimes.TextRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("ColoredRectangle", typeof(GumRuntimes.ColoredRectangleRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/Button", typeof(GumRuntimes.DefaultForms.ButtonRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("BaseHUD", typeof(GumRuntimes.BaseHUDRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("PlayerHUDJoin", typeof(GumRuntimes.PlayerHUDJoinRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("WaveState", typeof(GumRuntimes.WaveStateRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("GameOver", typeof(GumRuntimes.GameOverRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("Menus/MenuParts/GodTopGradient", typeof(GumRuntimes.Menus.MenuParts.GodTopGradientRuntime));
         }

@@ -12,7 +12,6 @@ using System.Linq;
 using FlatRedBall;
 using FlatRedBall.Input;
 using FlatRedBall.Instructions;
-using FlatRedBall.Audio;
 using FlatRedBall.Graphics.Animation;
 using FlatRedBall.Screens;
 namespace Teotihuacan.GumRuntimes
