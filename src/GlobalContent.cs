@@ -20,10 +20,13 @@ namespace Teotihuacan
             ElementSaveExtensions.RegisterGueInstantiationType("Sprite", typeof(GumRuntimes.SpriteRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("Text", typeof(GumRuntimes.TextRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("ColoredRectangle", typeof(GumRuntimes.ColoredRectangleRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("NineSlice", typeof(GumRuntimes.NineSliceRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/Button", typeof(GumRuntimes.DefaultForms.ButtonRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("BaseHUD", typeof(GumRuntimes.BaseHUDRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("PlayerHUDJoin", typeof(GumRuntimes.PlayerHUDJoinRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("WaveState", typeof(GumRuntimes.WaveStateRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/ColoredFrame", typeof(GumRuntimes.DefaultForms.ColoredFrameRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/ListBoxItem", typeof(GumRuntimes.DefaultForms.ListBoxItemRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("GameOver", typeof(GumRuntimes.GameOverRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("Menus/MenuParts/GodTopGradient", typeof(GumRuntimes.Menus.MenuParts.GodTopGradientRuntime));
         }
