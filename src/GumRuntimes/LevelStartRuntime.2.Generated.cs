@@ -1,4 +1,3 @@
-using FlatRedBall.Forms.Controls;
 using RenderingLibrary;
 using RenderingLibrary.Graphics;
 namespace Teotihuacan.GumRuntimes
