@@ -23,6 +23,8 @@ namespace Teotihuacan
             ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/Button", typeof(GumRuntimes.DefaultForms.ButtonRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("GameOver", typeof(GumRuntimes.GameOverRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("Menus/MenuParts/GodTopGradient", typeof(GumRuntimes.Menus.MenuParts.GodTopGradientRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("LevelStart", typeof(GumRuntimes.LevelStartRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("WinScreenGum", typeof(GumRuntimes.WinScreenGumRuntime));
         }
     }
 }

@@ -37,6 +37,44 @@ namespace Teotihuacan.GumRuntimes
             } 
         }
         /// <summary>
+        /// One step a second: the dark rectangle fades to Transparent, then ThreeVisible,
+        /// TwoVisible, OneVisible and GoVisible in turn. Each step calls the To…State method whose
+        /// tween ends in that state, whatever its name says.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<FlatRedBall.Instructions.Instruction> FadeInAndCountDownAnimationInstructions(object target)
+        {
+            {
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToOpaqueState());
+                toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 0;
+                toReturn.Target = target;
+                yield return toReturn;
+            }
+            {
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToOneVisibleState());
+                toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 1;
+                toReturn.Target = target;
+                yield return toReturn;
+            }
+            {
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToThreeVisibleState());
+                toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 2;
+                toReturn.Target = target;
+                yield return toReturn;
+            }
+            {
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToTwoVisibleState());
+                toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 3;
+                toReturn.Target = target;
+                yield return toReturn;
+            }
+            {
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToGoVisibleState());
+                toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 4;
+                toReturn.Target = target;
+                yield return toReturn;
+            }
+        }
+        /// <summary>
         /// Each step tweens by a state-to-state difference added onto current values, so properties
         /// left untouched by both states keep whatever the caller set.
         /// </summary>

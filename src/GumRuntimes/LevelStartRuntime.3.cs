@@ -1,6 +1,6 @@
 namespace Teotihuacan.GumRuntimes
 {
-	public partial class LevelStartRuntime : Gum.Wireframe.ContainerRuntime
+	public partial class LevelStartRuntime : ContainerRuntime
 	{
         #region State
         

@@ -4,6 +4,25 @@ namespace Teotihuacan.GumRuntimes
 {
     public partial class LevelStartRuntime : ContainerRuntime
     {
+        #region State Enums
+        public enum VariableState
+        {
+            Default
+        }
+        public enum DarkRectAlpha
+        {
+            Transparent
+            ,Opaque
+        }
+        public enum TextsVisibility
+        {
+            OneVisible
+            ,TwoVisible
+            ,ThreeVisible
+            ,GoVisible
+        }
+        #endregion
+
         /// <summary>
         /// The VariableState fields hold the last state assigned, not a reading of the children.
         /// Applying Default hides every countdown text and sets DarkRect.Alpha to 0, but it leaves
@@ -14,17 +33,6 @@ namespace Teotihuacan.GumRuntimes
         private LevelStartRuntime.DarkRectAlpha? mCurrentDarkRectAlphaState;
         private LevelStartRuntime.TextsVisibility? mCurrentTextsVisibilityState;
 
-        private FlatRedBall.Gum.Animation.GumAnimation fadeInAndCountDownAnimation;
-
-        private FlatRedBall.Gum.Animation.GumAnimation fadeInAndCountDownAnimationRelative;
-
-        private TextRuntime TextOne { get; set; }
-        private TextRuntime TextTwo { get; set; }
-        private TextRuntime TextThree { get; set; }
-        private TextRuntime TextGo { get; set; }
-        private ColoredRectangleRuntime DarkRect { get; set; }
-        private TextRuntime LevelName { get; set; }
-        private TextRuntime WaveText { get; set; }
         /// <summary>
         /// Assigning this state rewrites every listed property, including the Visible and Alpha
         /// values that the other two categories control. Apply Default first and the category
