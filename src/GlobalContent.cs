@@ -29,6 +29,8 @@ namespace Teotihuacan
             ElementSaveExtensions.RegisterGueInstantiationType("DefaultForms/ListBoxItem", typeof(GumRuntimes.DefaultForms.ListBoxItemRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("GameOver", typeof(GumRuntimes.GameOverRuntime));
             ElementSaveExtensions.RegisterGueInstantiationType("Menus/MenuParts/GodTopGradient", typeof(GumRuntimes.Menus.MenuParts.GodTopGradientRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("LevelStart", typeof(GumRuntimes.LevelStartRuntime));
+            ElementSaveExtensions.RegisterGueInstantiationType("WinScreenGum", typeof(GumRuntimes.WinScreenGumRuntime));
         }
     }
 }
