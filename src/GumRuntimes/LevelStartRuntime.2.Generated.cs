@@ -1,3 +1,4 @@
+using FlatRedBall.Forms.Controls;
 using RenderingLibrary;
 using RenderingLibrary.Graphics;
 namespace Teotihuacan.GumRuntimes
