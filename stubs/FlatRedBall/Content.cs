@@ -1,5 +1,5 @@
 // Stand-in for the FlatRedBall engine: animation chains and tile maps read from their files.
-// Only the names are kept; nothing is drawn.
+// Only the chains' names are kept; a tile map's file is read, and nothing is drawn.
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -31,16 +31,13 @@ namespace FlatRedBall.TileGraphics
 {
     public class LayeredTileMap : PositionedObject
     {
-        public int Width { get; private set; }
-        public int Height { get; private set; }
-
         /// <summary>
         /// Reads a Tiled .tmx file relative to FileManager.RelativeDirectory. A missing file throws.
         /// </summary>
         public static LayeredTileMap FromTiledMapSave(string fileName, string contentManagerName)
         {
-            var map = XDocument.Load(IO.FileManager.MakeAbsolute(fileName)).Root;
-            return new LayeredTileMap { Width = (int)map.Attribute("width"), Height = (int)map.Attribute("height") };
+            XDocument.Load(IO.FileManager.MakeAbsolute(fileName));
+            return new LayeredTileMap();
         }
 
         public void AddToManagers(Layer layer)

@@ -41,11 +41,8 @@ namespace FlatRedBall.Gum.Animation
 
         public GumAnimation(float length, Func<object, IEnumerable<Instruction>> getInstructionsFunc)
         {
-            Length = length;
             this.getInstructionsFunc = getInstructionsFunc;
         }
-
-        public float Length { get; }
 
         public List<GumAnimation> SubAnimations { get; } = new List<GumAnimation>();
 
