@@ -38,6 +38,9 @@ namespace Teotihuacan.Tests
             ScreenManager.Activity();
         }
 
+        public static T Child<T>(Gum.Wireframe.GraphicalUiElement parent, string name) where T : Gum.Wireframe.GraphicalUiElement =>
+            (T)parent.GetGraphicalUiElementByName(name);
+
         public static void Frames(float seconds)
         {
             for (var i = 0; i < Math.Round(seconds / FrameSeconds); i++)

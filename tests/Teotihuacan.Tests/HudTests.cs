@@ -15,14 +15,11 @@ namespace Teotihuacan.Tests
             GlobalContent.Initialize();
         }
 
-        static T Child<T>(GraphicalUiElement parent, string name) where T : GraphicalUiElement =>
-            (T)parent.GetGraphicalUiElementByName(name);
-
         [Fact]
         public void BaseHudScalesTheHealthGaugeByRemainingHealthAndTweensBackToDefault()
         {
             var hud = new BaseHUDRuntime();
-            Assert.Same(Child<ContainerRuntime>(hud, "HealthGauge"), Child<SpriteRuntime>(hud, "HealthSpriteMain").Parent);
+            Assert.Same(Engine.Child<ContainerRuntime>(hud, "HealthGauge"), Engine.Child<SpriteRuntime>(hud, "HealthSpriteMain").Parent);
 
             hud.UpdateHealth(new PlayerBase("Global", false) { CurrentHP = 25, MaxHp = 100 });
             Assert.Equal(9, hud.HealthGauge_Height);
@@ -71,8 +68,8 @@ namespace Teotihuacan.Tests
         public void PlayerHudJoinPortraitAndRightStatesMoveThePanelAndPortrait()
         {
             var join = new PlayerHUDJoinRuntime();
-            var portrait = Child<SpriteRuntime>(join, "PortraitSprite");
-            var panel = Child<SpriteRuntime>(join, "PanelSprite");
+            var portrait = Engine.Child<SpriteRuntime>(join, "PortraitSprite");
+            var panel = Engine.Child<SpriteRuntime>(join, "PanelSprite");
             Assert.Equal((19, 223, 88f), (portrait.TextureTop, panel.TextureLeft, join.Height));
 
             join.CurrentPortraitCategoryState = PlayerHUDJoinRuntime.PortraitCategory.Player3;
@@ -88,7 +85,7 @@ namespace Teotihuacan.Tests
         public void WaveStateSetsItsMessageAndRaisesTheEventOnlyOnAChange()
         {
             var waveState = new WaveStateRuntime();
-            var message = Child<TextRuntime>(waveState, "WaveMessage");
+            var message = Engine.Child<TextRuntime>(waveState, "WaveMessage");
             Assert.Equal("Wave Complete", message.Text);
             var raised = 0;
             waveState.WaveMessageTextChanged += (sender, args) => raised++;

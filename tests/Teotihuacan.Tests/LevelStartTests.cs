@@ -16,12 +16,9 @@ namespace Teotihuacan.Tests
             return new LevelStartRuntime();
         }
 
-        static T Child<T>(GraphicalUiElement parent, string name) where T : GraphicalUiElement =>
-            (T)parent.GetGraphicalUiElementByName(name);
-
         static string[] VisibleTexts(LevelStartRuntime levelStart) =>
             new[] { "TextOne", "TextTwo", "TextThree", "TextGo" }
-                .Select(name => Child<TextRuntime>(levelStart, name))
+                .Select(name => Engine.Child<TextRuntime>(levelStart, name))
                 .Where(text => text.Visible)
                 .Select(text => text.Text)
                 .ToArray();
@@ -30,7 +27,7 @@ namespace Teotihuacan.Tests
         public void CountdownFadesTheDarkRectangleThenShowsThreeTwoOneGo()
         {
             var levelStart = BuiltLevelStart();
-            var darkRect = Child<ColoredRectangleRuntime>(levelStart, "DarkRect");
+            var darkRect = Engine.Child<ColoredRectangleRuntime>(levelStart, "DarkRect");
             levelStart.CurrentDarkRectAlphaState = LevelStartRuntime.DarkRectAlpha.Opaque;
             Assert.Equal(255, darkRect.Alpha);
 
@@ -75,7 +72,7 @@ namespace Teotihuacan.Tests
             levelStart.LevelNameText = "Level 3";
             levelStart.LevelNameText = "Level 3";
 
-            Assert.Equal("Level 3", Child<TextRuntime>(levelStart, "LevelName").Text);
+            Assert.Equal("Level 3", Engine.Child<TextRuntime>(levelStart, "LevelName").Text);
             Assert.Equal(1, changes);
         }
 
@@ -88,7 +85,7 @@ namespace Teotihuacan.Tests
             levelStart.FadeInAndCountDownAnimationRelative.Play();
             Engine.Frames(5.5f);
 
-            Assert.Equal(0, Child<ColoredRectangleRuntime>(levelStart, "DarkRect").Alpha);
+            Assert.Equal(0, Engine.Child<ColoredRectangleRuntime>(levelStart, "DarkRect").Alpha);
             Assert.Equal(new[] { "GO" }, VisibleTexts(levelStart));
         }
     }

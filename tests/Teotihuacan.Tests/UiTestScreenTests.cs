@@ -17,16 +17,13 @@ namespace Teotihuacan.Tests
             return (GameOverRuntime)screenGum.GetGraphicalUiElementByName("GameOverInstance");
         }
 
-        static T Child<T>(GraphicalUiElement parent, string name) where T : GraphicalUiElement =>
-            (T)parent.GetGraphicalUiElementByName(name);
-
         [Fact]
         public void SpaceShowsTheGameOverPopupFadingIn()
         {
             var gameOver = StartedGameOver();
-            var text = Child<TextRuntime>(gameOver, "Text");
-            var gradient = Child<GodTopGradientRuntime>(gameOver, "GodTopGradientInstance");
-            var head = Child<SpriteRuntime>(gradient, "SpriteGodHead");
+            var text = Engine.Child<TextRuntime>(gameOver, "Text");
+            var gradient = Engine.Child<GodTopGradientRuntime>(gameOver, "GodTopGradientInstance");
+            var head = Engine.Child<SpriteRuntime>(gradient, "SpriteGodHead");
 
             Engine.Frame();
             Assert.False(gameOver.Visible);
@@ -49,7 +46,7 @@ namespace Teotihuacan.Tests
             Assert.Equal(255, text.Alpha);
             Assert.Equal(GameOverRuntime.VisualsAlpha.Opaque, gameOver.CurrentVisualsAlphaState);
             Assert.Equal(255, head.Alpha);
-            Assert.Equal(255, Child<SpriteRuntime>(gradient, "SpriteGodBodyVanishing").Alpha);
+            Assert.Equal(255, Engine.Child<SpriteRuntime>(gradient, "SpriteGodBodyVanishing").Alpha);
 
             // A new press starts the fade again from transparent.
             Engine.Frame(Keys.Space);
@@ -60,7 +57,7 @@ namespace Teotihuacan.Tests
         public void FadeToBlackTakesTheDarkRectangleFromTransparentToOpaque()
         {
             var gameOver = StartedGameOver();
-            var darkRect = Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
+            var darkRect = Engine.Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
             gameOver.CurrentBlackOverlayAlphaState = GameOverRuntime.BlackOverlayAlpha.Opaque;
 
             gameOver.FadeToBlackAnimation.Play();
@@ -74,7 +71,7 @@ namespace Teotihuacan.Tests
         public void StopHaltsTheTweensTheAnimationOwns()
         {
             var gameOver = StartedGameOver();
-            var darkRect = Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
+            var darkRect = Engine.Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
             gameOver.FadeToBlackAnimation.Play();
             Engine.Frames(0.3f);
 
@@ -89,10 +86,10 @@ namespace Teotihuacan.Tests
         public void RelativeAnimationsAddTheirDifferenceToTheCurrentValues()
         {
             var gameOver = StartedGameOver();
-            var text = Child<TextRuntime>(gameOver, "Text");
-            var darkRect = Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
-            var gradient = Child<GodTopGradientRuntime>(gameOver, "GodTopGradientInstance");
-            var head = Child<SpriteRuntime>(gradient, "SpriteGodHead");
+            var text = Engine.Child<TextRuntime>(gameOver, "Text");
+            var darkRect = Engine.Child<ColoredRectangleRuntime>(gameOver, "DarkRect");
+            var gradient = Engine.Child<GodTopGradientRuntime>(gameOver, "GodTopGradientInstance");
+            var head = Engine.Child<SpriteRuntime>(gradient, "SpriteGodHead");
             text.Alpha = 100;
             darkRect.Alpha = 50;
             head.Alpha = 10;
