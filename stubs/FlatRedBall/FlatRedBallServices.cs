@@ -23,7 +23,7 @@ namespace FlatRedBall
         public static void InitializeFlatRedBall(Game game, GraphicsDeviceManager graphics)
         {
             FlatRedBallServices.game = game;
-            Input.InputManager.Keyboard.ReadsGameKeyboard = true;
+            Input.InputManager.Keyboard.StateSource = Microsoft.Xna.Framework.Input.Keyboard.GetState;
         }
 
         /// <summary>

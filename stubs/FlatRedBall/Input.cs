@@ -10,19 +10,15 @@ namespace FlatRedBall.Input
         KeyboardState currentState;
 
         /// <summary>
-        /// Set by InitializeFlatRedBall: the running game reads MonoGame's keyboard.
-        /// </summary>
-        internal bool ReadsGameKeyboard { get; set; }
-
-        /// <summary>
-        /// Where the state comes from when no game runs, e.g. a test's own KeyboardState.
+        /// Where the state comes from: MonoGame's keyboard once InitializeFlatRedBall has run, else
+        /// e.g. a test's own KeyboardState.
         /// </summary>
         public Func<KeyboardState> StateSource { get; set; } = () => default;
 
         internal void Update()
         {
             lastState = currentState;
-            currentState = ReadsGameKeyboard ? Microsoft.Xna.Framework.Input.Keyboard.GetState() : StateSource();
+            currentState = StateSource();
         }
 
         /// <summary>

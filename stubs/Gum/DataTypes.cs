@@ -222,7 +222,7 @@ namespace Gum.DataTypes.Variables
         {
             if (template is int)
             {
-                return (int)System.Math.Round(value, System.MidpointRounding.AwayFromZero);
+                return FlatRedBall.Math.MathFunctions.RoundToInt(value);
             }
             if (template is float)
             {
