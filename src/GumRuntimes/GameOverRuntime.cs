@@ -1026,7 +1026,7 @@ namespace Teotihuacan.GumRuntimes
                 var instruction = new FlatRedBall.Instructions.DelegateInstruction(
                     () =>
                     {
-                        GodTopGradientInstance.FadeInAnimationRelative.Play(PopupAppearAnimation);
+                        GodTopGradientInstance.FadeInAnimationRelative.Play(PopupAppearAnimationRelative);
                     }
                 );
                 instruction.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 0;

@@ -545,7 +545,7 @@ namespace Teotihuacan.GumRuntimes
 		/// </summary>
 		private void ToOneVisibleState()
 		{
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Transparent").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
 			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
 			currentState.SubtractFromThis(toState);
 			var difference = currentState;

@@ -161,6 +161,8 @@ namespace Teotihuacan.Screens
 		{
 			base.Destroy();
 			
+            FlatRedBall.FlatRedBallServices.GraphicsOptions.SizeOrOrientationChanged -= 
+                RefreshLayoutInternal;
 			TaldetoTestScreenGum.RemoveFromManagers();
 			TaldetoTestScreenGum = null;
 			Hero_2_Animations = null;
@@ -559,7 +561,7 @@ namespace Teotihuacan.Screens
 			// Gum's display is matched to the main camera before the screen element is created
 			// from it.
 			FlatRedBall.Gum.GumIdb.UpdateDisplayToMainFrbCamera();
-			TaldetoTestScreenGum = GumRuntime.ElementSaveExtensions.CreateGueForElement(ObjectFinder.Self.GetScreen(FlatRedBall.IO.FileManager.RemoveExtension(FlatRedBall.IO.FileManager.RemovePath("content/gumproject/screens/rivatestscreengum.gusx"))), true);
+			TaldetoTestScreenGum = GumRuntime.ElementSaveExtensions.CreateGueForElement(ObjectFinder.Self.GetScreen(FlatRedBall.IO.FileManager.RemoveExtension(FlatRedBall.IO.FileManager.RemovePath("content/gumproject/screens/taldetotestscreengum.gusx"))), true);
 			
 			// Loaded through the given content manager, so it is released along with that manager.
 			Hero_2_Animations = FlatRedBall.FlatRedBallServices.Load<FlatRedBall.Graphics.Animation.AnimationChainList>(@"content/characters/hero_2_animations.achx", contentManagerName);

@@ -111,6 +111,8 @@ namespace Teotihuacan.Screens
 		{
 			base.Destroy();
 			
+            FlatRedBall.FlatRedBallServices.GraphicsOptions.SizeOrOrientationChanged -= 
+                RefreshLayoutInternal;
 			UiTestScreenGum.RemoveFromManagers();
 			UiTestScreenGum = null;
 

@@ -55,6 +55,22 @@ namespace Teotihuacan.Tests
             var healed = ManagedSprite("Healed_ColorSpriteInstance");
             Assert.Equal((0.6f, 0.8f, 100f), (healed.Red, healed.Green, healed.X));
             Assert.Equal(-100f, ManagedSprite("CriticalHP_BaseSpriteInstance").X);
+            Assert.Equal("TaldetoTestScreenGum", ((Gum.Wireframe.GraphicalUiElement)TaldetoTestScreen.GetFile("TaldetoTestScreenGum")).ElementSave.Name);
+        }
+
+        [Fact]
+        public void DestroyedScreensNoLongerRefreshTheirLayoutOnResize()
+        {
+            var sizeChanged = typeof(GraphicsOptions).GetField(nameof(GraphicsOptions.SizeOrOrientationChanged), BindingFlags.NonPublic | BindingFlags.Instance);
+            EventHandler Handlers() => (EventHandler)sizeChanged.GetValue(FlatRedBallServices.GraphicsOptions);
+
+            // Each start destroys the screen before it, whose static Gum screen is then null.
+            Engine.Start<TaldetoTestScreen>();
+            Engine.Start<UiTestScreen>();
+            Handlers().Invoke(null, EventArgs.Empty);
+            Engine.Start<TaldetoTestScreen>();
+            Handlers().Invoke(null, EventArgs.Empty);
+            Assert.Single(Handlers().GetInvocationList());
         }
 
         [Fact]
