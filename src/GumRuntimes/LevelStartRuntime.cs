@@ -1,294 +1,626 @@
 using Gum.Wireframe;
+using System;
+using System.Linq;
+using static GumRuntime.ElementSaveExtensions;
 
 namespace Teotihuacan.GumRuntimes
 {
-    public partial class LevelStartRuntime : ContainerRuntime
-    {
-        #region State Enums
-        public enum VariableState
-        {
-            Default
-        }
-        public enum DarkRectAlpha
-        {
-            Transparent
-            ,Opaque
-        }
-        public enum TextsVisibility
-        {
-            OneVisible
-            ,TwoVisible
-            ,ThreeVisible
-            ,GoVisible
-        }
+	public partial class LevelStartRuntime : ContainerRuntime
+	{
+		/// <summary>
+		/// Snapshots the live DarkRect.Alpha into a StateSave. Both cases record the current value,
+		/// not the named state's value, and an enum value outside the cases returns an empty
+		/// StateSave.
+		/// </summary>
+		Gum.DataTypes.Variables.StateSave GetCurrentValuesOnState(DarkRectAlpha state)
+		{
+			Gum.DataTypes.Variables.StateSave stateSave = new Gum.DataTypes.Variables.StateSave();
+			switch(state)
+			{
+				case DarkRectAlpha.Transparent:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "DarkRect.Alpha", 
+						Type = "int", 
+						Value = DarkRect.Alpha
+					});
+					break;
+				case DarkRectAlpha.Opaque:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "DarkRect.Alpha", 
+						Type = "int", 
+						Value = DarkRect.Alpha
+					});
+					break;
+			}
+			return stateSave;
+		}
+
+		/// <summary>
+		/// Builds a StateSave from live values. Transparent keeps the alpha as it is, while Opaque
+		/// offsets it by 255.
+		/// </summary>
+		Gum.DataTypes.Variables.StateSave AddToCurrentValuesWithState(DarkRectAlpha state)
+		{
+			Gum.DataTypes.Variables.StateSave stateSave = new Gum.DataTypes.Variables.StateSave();
+			switch(state)
+			{
+				case DarkRectAlpha.Transparent:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "DarkRect.Alpha", 
+						Type = "int", 
+						Value = DarkRect.Alpha
+					});
+					break;
+				case DarkRectAlpha.Opaque:
+					// Adds 255 to the live alpha rather than setting it, so a current alpha of 0
+					// gives 255 and a current alpha of 40 gives 295.
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "DarkRect.Alpha", 
+						Type = "int", 
+						Value = (DarkRect.Alpha + 255)
+					});
+					break;
+			}
+			return stateSave;
+		}
+
+		/// <summary>
+		/// Every case records the same four Visible flags taken from the live text objects, so the
+		/// result reflects what is on screen, whichever state is passed. A value outside the cases
+		/// yields an empty StateSave.
+		/// </summary>
+		Gum.DataTypes.Variables.StateSave GetCurrentValuesOnState(TextsVisibility state)
+		{
+			Gum.DataTypes.Variables.StateSave stateSave = new Gum.DataTypes.Variables.StateSave();
+			switch(state)
+			{
+				case TextsVisibility.OneVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.TwoVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.ThreeVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.GoVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+			}
+			return stateSave;
+		}
+
+		/// <summary>
+		/// Like GetCurrentValuesOnState, each case copies the four live Visible flags unchanged.
+		/// </summary>
+		Gum.DataTypes.Variables.StateSave AddToCurrentValuesWithState(TextsVisibility state)
+		{
+			Gum.DataTypes.Variables.StateSave stateSave = new Gum.DataTypes.Variables.StateSave();
+			switch(state)
+			{
+				case TextsVisibility.OneVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.TwoVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.ThreeVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+				case TextsVisibility.GoVisible:
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextOne.Visible", 
+						Type = "bool", 
+						Value = TextOne.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextTwo.Visible", 
+						Type = "bool", 
+						Value = TextTwo.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextThree.Visible", 
+						Type = "bool", 
+						Value = TextThree.Visible
+					});
+					stateSave.Variables.Add(new Gum.DataTypes.Variables.VariableSave
+					{
+						SetsValue = true, 
+						Name = "TextGo.Visible", 
+						Type = "bool", 
+						Value = TextGo.Visible
+					});
+					break;
+			}
+			return stateSave;
+		}
+
+		public override void ApplyState(Gum.DataTypes.Variables.StateSave state)
+		{
+			// The enum fields are only updated for states that belong to this element. Foreign
+			// states still reach base.ApplyState below but leave the tracked states as they were.
+			if (this.ElementSave.AllStates.Contains(state))
+			{
+				var category = this.ElementSave.Categories.FirstOrDefault(item => item.States.Contains(state));
+	            // A state outside every category is treated as uncategorized, and only the one
+	            // named "Default" is recognized there.
+	            if (category == null)
+				{
+					if(state.Name == "Default")
+					{
+						mCurrentVariableState = VariableState.Default;
+					}
+				}
+	    		else if (category.Name == "DarkRectAlpha")
+				{
+					// A name that matches no case leaves the tracked state field unchanged, even
+					// though base.ApplyState still applies the variables.
+					if(state.Name == "Transparent")
+					{
+						mCurrentDarkRectAlphaState = DarkRectAlpha.Transparent;
+					}
+					if(state.Name == "Opaque")
+					{
+						mCurrentDarkRectAlphaState = DarkRectAlpha.Opaque;
+					}
+				}
+				else if (category.Name == "TextsVisibility")
+				{
+					if(state.Name == "OneVisible")
+					{
+						mCurrentTextsVisibilityState = TextsVisibility.OneVisible;
+					}
+					if(state.Name == "TwoVisible")
+					{
+						mCurrentTextsVisibilityState = TextsVisibility.TwoVisible;
+					}
+					if(state.Name == "ThreeVisible")
+					{
+						mCurrentTextsVisibilityState = TextsVisibility.ThreeVisible;
+					}
+					if(state.Name == "GoVisible")
+					{
+						mCurrentTextsVisibilityState = TextsVisibility.GoVisible;
+					}
+				}
+			}
+
+			// Runs for every state, so the variables are applied even when no tracking field was
+			// updated above.
+			base.ApplyState(state);
+		}
+		private TextRuntime TextOne {get; set;}
+		private TextRuntime TextTwo {get; set;}
+		private TextRuntime TextThree {get; set;}
+		private TextRuntime TextGo {get; set;}
+		private ColoredRectangleRuntime DarkRect {get; set;}
+		private TextRuntime LevelName {get; set;}
+		private TextRuntime WaveText {get; set;}
+
+                /// <summary>
+                /// The getter and setter dereference LevelName, which is null until
+                /// AssignReferences has found a TextRuntime named "LevelName".
+                /// </summary>
+                public string LevelNameText
+                {
+                    get => LevelName.Text;
+                    set
+                    {
+                        // The change event fires only when the text actually differs, so assigning
+                        // the same string twice raises it once.
+                        if (LevelName.Text != value)
+                        {
+                            LevelName.Text = value;
+                            // Raised with null EventArgs, so handlers must not read the args.
+                            LevelNameTextChanged?.Invoke(this, null);
+                        }
+                    }
+                }
+        #region Events
+
+        /// <summary>
+        /// Raised by the LevelNameText setter after the new text is already in place.
+        /// </summary>
+        public event EventHandler LevelNameTextChanged;
+
         #endregion
 
-        /// <summary>
-        /// The VariableState fields hold the last state assigned, not a reading of the children.
-        /// Applying Default hides every countdown text and sets DarkRect.Alpha to 0, but it leaves
-        /// the DarkRectAlpha and TextsVisibility fields as they were. After Default, those two
-        /// getters can report Opaque or OneVisible while the screen shows neither.
-        /// </summary>
-        private LevelStartRuntime.VariableState mCurrentVariableState;
-        private LevelStartRuntime.DarkRectAlpha? mCurrentDarkRectAlphaState;
-        private LevelStartRuntime.TextsVisibility? mCurrentTextsVisibilityState;
 
-        /// <summary>
-        /// Assigning this state rewrites every listed property, including the Visible and Alpha
-        /// values that the other two categories control. Apply Default first and the category
-        /// states after it. In the other order, Default undoes the category states.
-        /// </summary>
-        public LevelStartRuntime.VariableState CurrentVariableState
-        {
-            get
-            {
-                return mCurrentVariableState;
-            }
-            set
-            {
-                mCurrentVariableState = value;
-                // Only Default has a case. Any other enum value is stored in the field but changes
-                // nothing on screen.
-                switch(mCurrentVariableState)
-                {
-                    case  LevelStartRuntime.VariableState.Default:
-                        // A size of 0 with RelativeToContainer means zero pixels of difference
-                        // from the parent. The overlay therefore exactly fills its parent, and it
-                        // is centred on it by the origin and units that follow.
-                        this.Height = 0f;
-                        this.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
-                        this.Width = 0f;
-                        this.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
-                        this.X = 0f;
-                        this.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.Y = 0f;
-                        this.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.YUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.TextOne.Font = "Arial Black";
-                        this.TextOne.FontSize = 30;
-                        // A size of 0 with RelativeToChildren sizes the text to its own content.
-                        // Changing Text or FontSize resizes it, and the Center origin keeps it
-                        // horizontally centred.
-                        this.TextOne.Height = 0f;
-                        this.TextOne.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextOne.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextOne.OutlineThickness = 1;
-                        this.TextOne.Text = "1";
-                        this.TextOne.UseFontSmoothing = true;
-                        this.TextOne.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        // All countdown texts start hidden. A TextsVisibility state must be set
-                        // before any number appears.
-                        this.TextOne.Visible = false;
-                        this.TextOne.Width = 0f;
-                        this.TextOne.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextOne.X = 0f;
-                        this.TextOne.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextOne.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        // PixelsFromSmall with YOrigin Top measures Y down from the container's
-                        // top edge. The four countdown texts all sit at 170, so they overlap
-                        // exactly. The TextsVisibility states keep this readable by showing only
-                        // one of them at a time.
-                        this.TextOne.Y = 170f;
-                        this.TextOne.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.TextOne.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        this.TextTwo.Font = "Arial Black";
-                        this.TextTwo.FontSize = 30;
-                        this.TextTwo.Height = 0f;
-                        this.TextTwo.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextTwo.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextTwo.OutlineThickness = 1;
-                        this.TextTwo.Text = "2";
-                        this.TextTwo.UseFontSmoothing = true;
-                        this.TextTwo.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.TextTwo.Visible = false;
-                        this.TextTwo.Width = 0f;
-                        this.TextTwo.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextTwo.X = 0f;
-                        this.TextTwo.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextTwo.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.TextTwo.Y = 170f;
-                        this.TextTwo.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.TextTwo.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        this.TextThree.Font = "Arial Black";
-                        this.TextThree.FontSize = 30;
-                        this.TextThree.Height = 0f;
-                        this.TextThree.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextThree.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextThree.OutlineThickness = 1;
-                        this.TextThree.Text = "3";
-                        this.TextThree.UseFontSmoothing = true;
-                        this.TextThree.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.TextThree.Visible = false;
-                        this.TextThree.Width = 0f;
-                        this.TextThree.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextThree.X = 0f;
-                        this.TextThree.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextThree.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.TextThree.Y = 170f;
-                        this.TextThree.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.TextThree.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        this.TextGo.Font = "Arial Black";
-                        this.TextGo.FontSize = 30;
-                        this.TextGo.Height = 0f;
-                        this.TextGo.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextGo.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextGo.OutlineThickness = 1;
-                        this.TextGo.Text = "GO";
-                        this.TextGo.UseFontSmoothing = true;
-                        this.TextGo.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.TextGo.Visible = false;
-                        this.TextGo.Width = 0f;
-                        this.TextGo.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.TextGo.X = 0f;
-                        this.TextGo.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.TextGo.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.TextGo.Y = 170f;
-                        this.TextGo.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.TextGo.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        // The colour is black, so the Alpha value alone controls how much the
-                        // rectangle darkens the game behind it. At 0 the rectangle is fully
-                        // transparent even though Visible is true.
-                        this.DarkRect.Alpha = 0;
-                        this.DarkRect.Blue = 0;
-                        this.DarkRect.Green = 0;
-                        this.DarkRect.Height = 0f;
-                        this.DarkRect.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
-                        this.DarkRect.Red = 0;
-                        // The rectangle stays visible in every state, and it is faded only through
-                        // Alpha. This lets an alpha interpolation run from 0 to 255 without having
-                        // to toggle Visible.
-                        this.DarkRect.Visible = true;
-                        this.DarkRect.Width = 0f;
-                        this.DarkRect.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
-                        this.DarkRect.X = 0f;
-                        this.DarkRect.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.DarkRect.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.DarkRect.Y = 0f;
-                        this.DarkRect.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.DarkRect.YUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.LevelName.Font = "Arial Black";
-                        this.LevelName.FontSize = 30;
-                        this.LevelName.Height = 0f;
-                        this.LevelName.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.LevelName.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.LevelName.OutlineThickness = 1;
-                        // These are placeholder captions that stay in place until calling code
-                        // assigns Text.
-                        this.LevelName.Text = "Level 1";
-                        this.LevelName.UseFontSmoothing = true;
-                        this.LevelName.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.LevelName.Visible = true;
-                        this.LevelName.Width = 0f;
-                        this.LevelName.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.LevelName.X = 0f;
-                        this.LevelName.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.LevelName.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        // The title lines are stacked 40 pixels apart from the top: LevelName at
-                        // 90, WaveText at 130 and the countdown at 170. With FontSize 30, this
-                        // leaves about 10 pixels between lines. Moving one line means checking the
-                        // gap to the next.
-                        this.LevelName.Y = 90f;
-                        this.LevelName.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.LevelName.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        this.WaveText.Font = "Arial Black";
-                        this.WaveText.FontSize = 30;
-                        this.WaveText.Height = 0f;
-                        this.WaveText.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.WaveText.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.WaveText.OutlineThickness = 1;
-                        this.WaveText.Text = "Wave 1";
-                        this.WaveText.UseFontSmoothing = true;
-                        this.WaveText.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
-                        this.WaveText.Visible = true;
-                        this.WaveText.Width = 0f;
-                        this.WaveText.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
-                        this.WaveText.X = 0f;
-                        this.WaveText.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
-                        this.WaveText.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
-                        this.WaveText.Y = 130f;
-                        this.WaveText.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
-                        this.WaveText.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
-                        break;
-                }
-            }
-        }
-        public LevelStartRuntime.DarkRectAlpha? CurrentDarkRectAlphaState
-        {
-            get
-            {
-                return mCurrentDarkRectAlphaState;
-            }
-            set
-            {
-                // Assigning null is ignored. The previous state and the current Alpha both stay as
-                // they are, so null cannot be used to clear the state.
-                if (value != null)
-                {
-                    mCurrentDarkRectAlphaState = value;
-                    switch (mCurrentDarkRectAlphaState)
-                    {
-                        case  LevelStartRuntime.DarkRectAlpha.Transparent:
-                            // Alpha uses the 0 to 255 byte range. Transparent (0) matches the
-                            // Default value.
-                            this.DarkRect.Alpha = 0;
-                            break;
-                        case  LevelStartRuntime.DarkRectAlpha.Opaque:
-                            // At 255, the black rectangle fully hides whatever is drawn beneath
-                            // the overlay's parent area.
-                            this.DarkRect.Alpha = 255;
-                            break;
-                    }
-                }
-            }
-        }
-        public LevelStartRuntime.TextsVisibility? CurrentTextsVisibilityState
-        {
-            get
-            {
-                return mCurrentTextsVisibilityState;
-            }
-            set
-            {
-                // As with DarkRectAlpha, assigning null leaves both the stored state and the
-                // visible text unchanged.
-                if (value != null)
-                {
-                    mCurrentTextsVisibilityState = value;
-                    // LevelName and WaveText are never touched here. They remain as Default left
-                    // them, or as calling code set them.
-                    switch (mCurrentTextsVisibilityState)
-                    {
-                        // Each case sets all four countdown texts, so exactly one of them is
-                        // visible afterwards. This holds whatever the previous state was, so the
-                        // states can be applied in any order, such as 3, 2, 1, GO.
-                        case  LevelStartRuntime.TextsVisibility.OneVisible:
-                            this.TextOne.Visible = true;
-                            this.TextTwo.Visible = false;
-                            this.TextThree.Visible = false;
-                            this.TextGo.Visible = false;
-                            break;
-                        case  LevelStartRuntime.TextsVisibility.TwoVisible:
-                            this.TextOne.Visible = false;
-                            this.TextTwo.Visible = true;
-                            this.TextThree.Visible = false;
-                            this.TextGo.Visible = false;
-                            break;
-                        case  LevelStartRuntime.TextsVisibility.ThreeVisible:
-                            this.TextOne.Visible = false;
-                            this.TextTwo.Visible = false;
-                            this.TextThree.Visible = true;
-                            this.TextGo.Visible = false;
-                            break;
-                        case  LevelStartRuntime.TextsVisibility.GoVisible:
-                            this.TextOne.Visible = false;
-                            this.TextTwo.Visible = false;
-                            this.TextThree.Visible = false;
-                            this.TextGo.Visible = true;
-                            break;
-                    }
-                }
-            }
-        }
-    }
+		/// <summary>
+		/// The base is always given false so that it does not build the element itself. Only
+		/// fullInstantiation lets this constructor load and build the "LevelStart" component.
+		/// </summary>
+		public LevelStartRuntime (bool fullInstantiation = true, bool tryCreateFormsObject = true) 
+			: base(false, tryCreateFormsObject)
+		{
+			if (fullInstantiation)
+			{
+				// First throws InvalidOperationException when the loaded Gum project has no
+				// component named "LevelStart".
+				var elementSave = Gum.Managers.ObjectFinder.Self.GumProjectSave.Components.First(item => item.Name == "LevelStart");
+				this.ElementSave = elementSave;
+                var oldDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
+                // Relative file paths in the component resolve against the Gum project's folder
+                // while the element is built, so RelativeDirectory is switched to that folder
+                // first.
+                FlatRedBall.IO.FileManager.RelativeDirectory = FlatRedBall.IO.FileManager.GetDirectory(Gum.Managers.ObjectFinder.Self.GumProjectSave.FullFileName);
+				
+				elementSave.SetGraphicalUiElement(this, RenderingLibrary.SystemManagers.Default);
+
+                // Puts the previous directory back so later file loads elsewhere still resolve
+                // against it.
+                FlatRedBall.IO.FileManager.RelativeDirectory = oldDirectory;
+			}
+		}
+
+		/// <summary>
+		/// Base setup runs first, then the Default variable state is applied. CustomInitialize
+		/// comes last so custom code sees the default values.
+		/// </summary>
+		public override void SetInitialState ()
+		{
+			base.SetInitialState();
+			this.CurrentVariableState = Teotihuacan.GumRuntimes.LevelStartRuntime.VariableState.Default;
+			CallCustomInitialize();
+		}
+
+		/// <summary>
+		/// References can only be looked up once the base has created the children, so
+		/// AssignReferences must stay after this call.
+		/// </summary>
+		public override void CreateChildrenRecursively (Gum.DataTypes.ElementSave elementSave, RenderingLibrary.SystemManagers systemManagers)
+		{
+			base.CreateChildrenRecursively (elementSave, systemManagers);
+			AssignReferences();
+		}
+		
+		/// <summary>
+		/// The `as` casts give null for a child that is missing or has another runtime type. The
+		/// properties then stay null with no exception raised here.
+		/// </summary>
+		void AssignReferences()
+		{
+			TextOne = this.GetGraphicalUiElementByName("TextOne") as TextRuntime;
+			TextTwo = this.GetGraphicalUiElementByName("TextTwo") as TextRuntime;
+			TextThree = this.GetGraphicalUiElementByName("TextThree") as TextRuntime;
+			TextGo = this.GetGraphicalUiElementByName("TextGo") as TextRuntime;
+			DarkRect = this.GetGraphicalUiElementByName("DarkRect") as ColoredRectangleRuntime;
+			LevelName = this.GetGraphicalUiElementByName("LevelName") as TextRuntime;
+			WaveText = this.GetGraphicalUiElementByName("WaveText") as TextRuntime;
+		}
+
+		public override void AddToManagers (RenderingLibrary.SystemManagers managers, RenderingLibrary.Graphics.Layer layer)
+		{
+			base.AddToManagers (managers, layer);
+		}
+
+		
+		/// <summary>
+		/// Wraps the partial method. CustomInitialize compiles away when no other part of the class
+		/// implements it.
+		/// </summary>
+		private void CallCustomInitialize()
+		{
+			CustomInitialize();
+		}
+		partial void CustomInitialize();
+
+		private void ToOpaqueState()
+		{
+			// FirstOrDefault is followed directly by Clone, so a state name missing from the
+			// component throws NullReferenceException here instead of skipping the tween.
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Opaque").Clone();
+			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Transparent").Clone();
+			// The two named states are cloned before subtracting, so the stored states in
+			// ElementSave are never changed by building the difference.
+			currentState.SubtractFromThis(toState);
+			var difference = currentState;
+	        var current = GetCurrentValuesOnState(DarkRectAlpha.Transparent);
+			var toAsStateSave = current.Clone();
+			// The tween target is the snapshot of live values plus the difference, so the tween
+			// starts from whatever the element shows now rather than from the stored state's
+			// values.
+			toAsStateSave.AddIntoThis(difference);
+
+			// Position runs from 0 to 1 over one second with quadratic ease-out, so most of the
+			// change happens early; InterpolateBetween receives that eased position as its blend
+			// weight.
+			FlatRedBall.Glue.StateInterpolation.Tweener tweener = new FlatRedBall.Glue.StateInterpolation.Tweener(0.0f, 1.0f, 1f, FlatRedBall.Glue.StateInterpolation.InterpolationType.Quadratic, FlatRedBall.Glue.StateInterpolation.Easing.Out);
+			tweener.Owner = this;
+			// The closure captures current and toAsStateSave once, so later changes to the element
+			// do not alter the tween's endpoints.
+			tweener.PositionChanged = (newPosition) => this.InterpolateBetween(current, toAsStateSave, newPosition);
+			tweener.Start();
+			// The tween only advances once TweenerManager holds it. Owner is set so the manager
+			// can associate the tween with this element.
+			StateInterpolationPlugin.TweenerManager.Self.Add(tweener);
+		}
+
+		/// <summary>
+		/// Same tween recipe as the other To…State methods. The difference comes from the two
+		/// stored states named here, and the base values are the live snapshot for ThreeVisible.
+		/// </summary>
+		private void ToOneVisibleState()
+		{
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
+			currentState.SubtractFromThis(toState);
+			var difference = currentState;
+	        var current = GetCurrentValuesOnState(TextsVisibility.ThreeVisible);
+			var toAsStateSave = current.Clone();
+			toAsStateSave.AddIntoThis(difference);
+
+			FlatRedBall.Glue.StateInterpolation.Tweener tweener = new FlatRedBall.Glue.StateInterpolation.Tweener(0.0f, 1.0f, 1f, FlatRedBall.Glue.StateInterpolation.InterpolationType.Quadratic, FlatRedBall.Glue.StateInterpolation.Easing.Out);
+			tweener.Owner = this;
+			tweener.PositionChanged = (newPosition) => this.InterpolateBetween(current, toAsStateSave, newPosition);
+			tweener.Start();
+			StateInterpolationPlugin.TweenerManager.Self.Add(tweener);
+		}
+
+		/// <summary>
+		/// Steps from the TwoVisible snapshot toward ThreeVisible using the same one-second
+		/// ease-out tween.
+		/// </summary>
+		private void ToThreeVisibleState()
+		{
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
+			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
+			currentState.SubtractFromThis(toState);
+			var difference = currentState;
+	        var current = GetCurrentValuesOnState(TextsVisibility.TwoVisible);
+			var toAsStateSave = current.Clone();
+			toAsStateSave.AddIntoThis(difference);
+
+			FlatRedBall.Glue.StateInterpolation.Tweener tweener = new FlatRedBall.Glue.StateInterpolation.Tweener(0.0f, 1.0f, 1f, FlatRedBall.Glue.StateInterpolation.InterpolationType.Quadratic, FlatRedBall.Glue.StateInterpolation.Easing.Out);
+			tweener.Owner = this;
+			tweener.PositionChanged = (newPosition) => this.InterpolateBetween(current, toAsStateSave, newPosition);
+			tweener.Start();
+			StateInterpolationPlugin.TweenerManager.Self.Add(tweener);
+		}
+
+		/// <summary>
+		/// Steps from the OneVisible snapshot toward TwoVisible using the same one-second ease-out
+		/// tween.
+		/// </summary>
+		private void ToTwoVisibleState()
+		{
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
+			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			currentState.SubtractFromThis(toState);
+			var difference = currentState;
+	        var current = GetCurrentValuesOnState(TextsVisibility.OneVisible);
+			var toAsStateSave = current.Clone();
+			toAsStateSave.AddIntoThis(difference);
+
+			FlatRedBall.Glue.StateInterpolation.Tweener tweener = new FlatRedBall.Glue.StateInterpolation.Tweener(0.0f, 1.0f, 1f, FlatRedBall.Glue.StateInterpolation.InterpolationType.Quadratic, FlatRedBall.Glue.StateInterpolation.Easing.Out);
+			tweener.Owner = this;
+			tweener.PositionChanged = (newPosition) => this.InterpolateBetween(current, toAsStateSave, newPosition);
+			tweener.Start();
+			StateInterpolationPlugin.TweenerManager.Self.Add(tweener);
+		}
+
+		/// <summary>
+		/// The difference comes from the stored GoVisible and OneVisible states, applied on top of
+		/// the live GoVisible snapshot.
+		/// </summary>
+		private void ToGoVisibleState()
+		{
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/GoVisible").Clone();
+			currentState.SubtractFromThis(toState);
+			var difference = currentState;
+	        var current = GetCurrentValuesOnState(TextsVisibility.GoVisible);
+			var toAsStateSave = current.Clone();
+			toAsStateSave.AddIntoThis(difference);
+
+			FlatRedBall.Glue.StateInterpolation.Tweener tweener = new FlatRedBall.Glue.StateInterpolation.Tweener(0.0f, 1.0f, 1f, FlatRedBall.Glue.StateInterpolation.InterpolationType.Quadratic, FlatRedBall.Glue.StateInterpolation.Easing.Out);
+			tweener.Owner = this;
+			tweener.PositionChanged = (newPosition) => this.InterpolateBetween(current, toAsStateSave, newPosition);
+			tweener.Start();
+			StateInterpolationPlugin.TweenerManager.Self.Add(tweener);
+		}
+	}
 }
