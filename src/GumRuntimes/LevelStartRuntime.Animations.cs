@@ -38,31 +38,30 @@ namespace Teotihuacan.GumRuntimes
         }
         /// <summary>
         /// One step a second: the dark rectangle fades to Transparent, then ThreeVisible,
-        /// TwoVisible, OneVisible and GoVisible in turn. Each step calls the To…State method whose
-        /// tween ends in that state, whatever its name says.
+        /// TwoVisible, OneVisible and GoVisible in turn, each by its To…State tween.
         /// </summary>
         System.Collections.Generic.IEnumerable<FlatRedBall.Instructions.Instruction> FadeInAndCountDownAnimationInstructions(object target)
         {
             {
-                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToOpaqueState());
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToTransparentState());
                 toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 0;
                 toReturn.Target = target;
                 yield return toReturn;
             }
             {
-                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToOneVisibleState());
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToThreeVisibleState());
                 toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 1;
                 toReturn.Target = target;
                 yield return toReturn;
             }
             {
-                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToThreeVisibleState());
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToTwoVisibleState());
                 toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 2;
                 toReturn.Target = target;
                 yield return toReturn;
             }
             {
-                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToTwoVisibleState());
+                var toReturn = new FlatRedBall.Instructions.DelegateInstruction(() => ToOneVisibleState());
                 toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 3;
                 toReturn.Target = target;
                 yield return toReturn;

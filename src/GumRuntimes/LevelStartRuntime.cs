@@ -508,16 +508,16 @@ namespace Teotihuacan.GumRuntimes
 		}
 		partial void CustomInitialize();
 
-		private void ToOpaqueState()
+		private void ToTransparentState()
 		{
 			// FirstOrDefault is followed directly by Clone, so a state name missing from the
 			// component throws NullReferenceException here instead of skipping the tween.
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Opaque").Clone();
-			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Transparent").Clone();
+			var fromState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Opaque").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "DarkRectAlpha/Transparent").Clone();
 			// The two named states are cloned before subtracting, so the stored states in
 			// ElementSave are never changed by building the difference.
-			currentState.SubtractFromThis(toState);
-			var difference = currentState;
+			toState.SubtractFromThis(fromState);
+			var difference = toState;
 	        var current = GetCurrentValuesOnState(DarkRectAlpha.Transparent);
 			var toAsStateSave = current.Clone();
 			// The tween target is the snapshot of live values plus the difference, so the tween
@@ -541,14 +541,14 @@ namespace Teotihuacan.GumRuntimes
 
 		/// <summary>
 		/// Same tween recipe as the other To…State methods. The difference comes from the two
-		/// stored states named here, and the base values are the live snapshot for ThreeVisible.
+		/// stored states named here, and the base values are the live snapshot.
 		/// </summary>
-		private void ToOneVisibleState()
+		private void ToThreeVisibleState()
 		{
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
-			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
-			currentState.SubtractFromThis(toState);
-			var difference = currentState;
+			var fromState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
+			toState.SubtractFromThis(fromState);
+			var difference = toState;
 	        var current = GetCurrentValuesOnState(TextsVisibility.ThreeVisible);
 			var toAsStateSave = current.Clone();
 			toAsStateSave.AddIntoThis(difference);
@@ -561,15 +561,14 @@ namespace Teotihuacan.GumRuntimes
 		}
 
 		/// <summary>
-		/// Steps from the TwoVisible snapshot toward ThreeVisible using the same one-second
-		/// ease-out tween.
+		/// Steps from ThreeVisible toward TwoVisible using the same one-second ease-out tween.
 		/// </summary>
-		private void ToThreeVisibleState()
+		private void ToTwoVisibleState()
 		{
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
-			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
-			currentState.SubtractFromThis(toState);
-			var difference = currentState;
+			var fromState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/ThreeVisible").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
+			toState.SubtractFromThis(fromState);
+			var difference = toState;
 	        var current = GetCurrentValuesOnState(TextsVisibility.TwoVisible);
 			var toAsStateSave = current.Clone();
 			toAsStateSave.AddIntoThis(difference);
@@ -582,15 +581,14 @@ namespace Teotihuacan.GumRuntimes
 		}
 
 		/// <summary>
-		/// Steps from the OneVisible snapshot toward TwoVisible using the same one-second ease-out
-		/// tween.
+		/// Steps from TwoVisible toward OneVisible using the same one-second ease-out tween.
 		/// </summary>
-		private void ToTwoVisibleState()
+		private void ToOneVisibleState()
 		{
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
-			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
-			currentState.SubtractFromThis(toState);
-			var difference = currentState;
+			var fromState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/TwoVisible").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			toState.SubtractFromThis(fromState);
+			var difference = toState;
 	        var current = GetCurrentValuesOnState(TextsVisibility.OneVisible);
 			var toAsStateSave = current.Clone();
 			toAsStateSave.AddIntoThis(difference);
@@ -603,15 +601,15 @@ namespace Teotihuacan.GumRuntimes
 		}
 
 		/// <summary>
-		/// The difference comes from the stored GoVisible and OneVisible states, applied on top of
-		/// the live GoVisible snapshot.
+		/// Steps from OneVisible toward GoVisible: the difference of the two stored states, applied
+		/// on top of the live snapshot.
 		/// </summary>
 		private void ToGoVisibleState()
 		{
-			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
-			var currentState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/GoVisible").Clone();
-			currentState.SubtractFromThis(toState);
-			var difference = currentState;
+			var fromState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/OneVisible").Clone();
+			var toState = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "TextsVisibility/GoVisible").Clone();
+			toState.SubtractFromThis(fromState);
+			var difference = toState;
 	        var current = GetCurrentValuesOnState(TextsVisibility.GoVisible);
 			var toAsStateSave = current.Clone();
 			toAsStateSave.AddIntoThis(difference);
