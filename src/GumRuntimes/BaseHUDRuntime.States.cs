@@ -501,8 +501,7 @@ namespace Teotihuacan.GumRuntimes
             
             // Collects the first state's values and applies its non-blending settings only while
             // the blend is below 1, since at 1 or above the second state's settings take over.
-            var fromState = firstState;
-            switch(fromState)
+            switch(firstState)
             {
                 case  VariableState.Default:
                 {
@@ -851,8 +850,7 @@ namespace Teotihuacan.GumRuntimes
             
             // Collects the second state's values; its discrete settings apply only once the blend
             // reaches 1, so they switch over at the end and not part way through.
-            var toState = secondState;
-            switch(toState)
+            switch(secondState)
             {
                 case  VariableState.Default:
                 {
@@ -1331,8 +1329,7 @@ namespace Teotihuacan.GumRuntimes
                 throw new Exception("interpolationValue cannot be NaN");
             }
 
-            var fromState = firstState;
-            switch(fromState)
+            switch(firstState)
             {
                 case  PortraitCategory.Player1:
                 {
@@ -1353,8 +1350,7 @@ namespace Teotihuacan.GumRuntimes
             }
             
             
-            var toState = secondState;
-            switch(toState)
+            switch(secondState)
             {
                 case  PortraitCategory.Player1:
                 {
@@ -1995,8 +1991,8 @@ namespace Teotihuacan.GumRuntimes
         {
             // A StateSave that is not one of this element's own states is still applied by the
             // base, but the recorded enum states are left as they were.
-            var result = ElementSave.AllStates.Contains(state);
-            if (result)
+            var containsState = ElementSave.AllStates.Contains(state);
+            if (containsState)
             {
                 var category = ElementSave.Categories.FirstOrDefault(item => item.States.Contains(state));
                 // Only an uncategorized state named "Default" maps to VariableState; other

@@ -216,8 +216,7 @@ namespace Teotihuacan.GumRuntimes
             bool UseNextY = false;
             float PreviousY = default(float);
             float NextY = default(float);
-            VariableState variableState = firstState;
-            switch(variableState)
+            switch(firstState)
             {
                 case  VariableState.Default:
                 {

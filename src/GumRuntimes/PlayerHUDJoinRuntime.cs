@@ -1533,8 +1533,8 @@ public class PlayerHUDJoinRuntime : ContainerRuntime
     {
         // Only states that are part of this element's own saved data update the fields; a
         // StateSave built at run time, such as the snapshots above, is never in AllStates.
-        var didApply = this.ElementSave.AllStates.Contains(state);
-        if(didApply)
+        var containsState = this.ElementSave.AllStates.Contains(state);
+        if(containsState)
         {
             var category = this.ElementSave.Categories.FirstOrDefault(item => item.States.Contains(state));
             // A state in no category is treated as an ungrouped state, of which only Default is

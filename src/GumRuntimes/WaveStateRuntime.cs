@@ -796,8 +796,8 @@ return newState;
 
 public override void ApplyState (Gum.DataTypes.Variables.StateSave state)
 {
-bool succeeded = ElementSave.AllStates.Contains(state);
-if (succeeded)
+bool containsState = ElementSave.AllStates.Contains(state);
+if (containsState)
 {
 var category = ElementSave.Categories.FirstOrDefault(item => item.States.Contains(state));
 if (category == null)

@@ -900,8 +900,8 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
         /// </summary>
         public override void ApplyState(Gum.DataTypes.Variables.StateSave state)
         {
-            var wasSet = this.ElementSave.AllStates.Contains(state);
-            if (wasSet)
+            var containsState = this.ElementSave.AllStates.Contains(state);
+            if (containsState)
             {
                 // A state with no category is treated as an uncategorized VariableState, and only
                 // "Default" is recognized there. Names that match no enum member leave the

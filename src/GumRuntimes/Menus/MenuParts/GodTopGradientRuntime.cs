@@ -839,8 +839,8 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
         /// </summary>
         public override void ApplyState (StateSave state)
         {
-            bool wasSet = this.ElementSave.AllStates.Contains(state);
-            if (wasSet)
+            bool containsState = this.ElementSave.AllStates.Contains(state);
+            if (containsState)
             {
                 // A state that belongs to no category is treated as an uncategorized layout state,
                 // and only "Default" maps to an enum value.
