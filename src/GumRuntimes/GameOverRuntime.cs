@@ -5,7 +5,6 @@ using RenderingLibrary;
 using RenderingLibrary.Graphics;
 using Gum.DataTypes.Variables;
 using GumRuntime;
-using State = Teotihuacan.GumRuntimes.GameOverRuntime.VariableState;
 using Teotihuacan.GumRuntimes.Menus.MenuParts;
 namespace Teotihuacan.GumRuntimes
 {
@@ -174,84 +173,84 @@ namespace Teotihuacan.GumRuntimes
 			
             bool setDarkRectAlphaFirstValue = false;
             bool setDarkRectAlphaSecondValue = false;
-            int DarkRectAlphalValueFirst = 0;
-            int DarkRectAlphalValueSecond = 0;
+            int DarkRectAlphaFirstValue = 0;
+            int DarkRectAlphaSecondValue = 0;
             bool setDarkRectBlueFirstValue = false;
             bool setDarkRectBlueSecondValue = false;
-            int DarkRectBluelValueFirst = 0;
-            int DarkRectBluelValueSecond = 0;
+            int DarkRectBlueFirstValue = 0;
+            int DarkRectBlueSecondValue = 0;
             bool setDarkRectGreenFirstValue = false;
             bool setDarkRectGreenSecondValue = false;
-            int DarkRectGreenlValueFirst = 0;
-            int DarkRectGreenlValueSecond = 0;
+            int DarkRectGreenFirstValue = 0;
+            int DarkRectGreenSecondValue = 0;
             bool setDarkRectHeightFirstValue = false;
             bool setDarkRectHeightSecondValue = false;
-            float DarkRectHeightfValueFirst = 0;
-            float DarkRectHeightfValueSecond = 0;
+            float DarkRectHeightFirstValue = 0;
+            float DarkRectHeightSecondValue = 0;
             bool setDarkRectRedFirstValue = false;
             bool setDarkRectRedSecondValue = false;
-            int DarkRectRedlValueFirst = 0;
-            int DarkRectRedlValueSecond = 0;
+            int DarkRectRedFirstValue = 0;
+            int DarkRectRedSecondValue = 0;
             bool setDarkRectWidthFirstValue = false;
             bool setDarkRectWidthSecondValue = false;
-            float DarkRectWidthfValueFirst = 0;
-            float DarkRectWidthfValueSecond = 0;
+            float DarkRectWidthFirstValue = 0;
+            float DarkRectWidthSecondValue = 0;
             bool setDarkRectXFirstValue = false;
             bool setDarkRectXSecondValue = false;
-            float DarkRectXfValueFirst = 0;
-            float DarkRectXfValueSecond = 0;
+            float DarkRectXFirstValue = 0;
+            float DarkRectXSecondValue = 0;
             bool setDarkRectYFirstValue = false;
             bool setDarkRectYSecondValue = false;
-            float DarkRectYfValueFirst = 0;
-            float DarkRectYfValueSecond = 0;
+            float DarkRectYFirstValue = 0;
+            float DarkRectYSecondValue = 0;
             bool setGodTopGradientInstanceYFirstValue = false;
             bool setGodTopGradientInstanceYSecondValue = false;
-            float GodTopGradientInstanceYfValueFirst = 0;
-            float GodTopGradientInstanceYfValueSecond = 0;
+            float GodTopGradientInstanceYFirstValue = 0;
+            float GodTopGradientInstanceYSecondValue = 0;
             bool setHeightFirstValue = false;
             bool setHeightSecondValue = false;
-            float HeightfValueFirst = 0;
-            float HeightfValueSecond = 0;
+            float HeightFirstValue = 0;
+            float HeightSecondValue = 0;
             bool setTextFontSizeFirstValue = false;
             bool setTextFontSizeSecondValue = false;
-            int TextFontSizelValueFirst = 0;
-            int TextFontSizelValueSecond = 0;
+            int TextFontSizeFirstValue = 0;
+            int TextFontSizeSecondValue = 0;
             bool setTextHeightFirstValue = false;
             bool setTextHeightSecondValue = false;
-            float TextHeightfValueFirst = 0;
-            float TextHeightfValueSecond = 0;
+            float TextHeightFirstValue = 0;
+            float TextHeightSecondValue = 0;
             bool setTextOutlineThicknessFirstValue = false;
             bool setTextOutlineThicknessSecondValue = false;
-            int TextOutlineThicknesslValueFirst = 0;
-            int TextOutlineThicknesslValueSecond = 0;
+            int TextOutlineThicknessFirstValue = 0;
+            int TextOutlineThicknessSecondValue = 0;
             bool setTextWidthFirstValue = false;
             bool setTextWidthSecondValue = false;
-            float TextWidthfValueFirst = 0;
-            float TextWidthfValueSecond = 0;
+            float TextWidthFirstValue = 0;
+            float TextWidthSecondValue = 0;
             bool setTextXFirstValue = false;
             bool setTextXSecondValue = false;
-            float TextXfValueFirst = 0;
-            float TextXfValueSecond = 0;
+            float TextXFirstValue = 0;
+            float TextXSecondValue = 0;
             bool setTextYFirstValue = false;
             bool setTextYSecondValue = false;
-            float TextYfValueFirst = 0;
-            float TextYfValueSecond = 0;
+            float TextYFirstValue = 0;
+            float TextYSecondValue = 0;
             bool setWidthFirstValue = false;
             bool setWidthSecondValue = false;
-            float WidthfValueFirst = 0;
-            float WidthfValueSecond = 0;
+            float WidthFirstValue = 0;
+            float WidthSecondValue = 0;
             switch(firstState)
             {
                 case  VariableState.Default:
                 {
                     setDarkRectAlphaFirstValue = true;
-                    DarkRectAlphalValueFirst = 0;
+                    DarkRectAlphaFirstValue = 0;
                     setDarkRectBlueFirstValue = true;
-                    DarkRectBluelValueFirst = 0;
+                    DarkRectBlueFirstValue = 0;
                     setDarkRectGreenFirstValue = true;
-                    DarkRectGreenlValueFirst = 0;
+                    DarkRectGreenFirstValue = 0;
                     setDarkRectHeightFirstValue = true;
-                    DarkRectHeightfValueFirst = 0f;
+                    DarkRectHeightFirstValue = 0f;
                     // Snapped values from firstState are written only while the blend has not
                     // reached 1. From 1 onward the matching block in the second switch writes
                     // them, so each snapped value is set exactly once per call.
@@ -260,19 +259,19 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
                     }
                     setDarkRectRedFirstValue = true;
-                    DarkRectRedlValueFirst = 0;
+                    DarkRectRedFirstValue = 0;
                     if (interpolationValue < 1)
                     {
                         this.DarkRect.Visible = true;
                     }
                     setDarkRectWidthFirstValue = true;
-                    DarkRectWidthfValueFirst = 0f;
+                    DarkRectWidthFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.DarkRect.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
                     }
                     setDarkRectXFirstValue = true;
-                    DarkRectXfValueFirst = 0f;
+                    DarkRectXFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.DarkRect.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -282,7 +281,7 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setDarkRectYFirstValue = true;
-                    DarkRectYfValueFirst = 0f;
+                    DarkRectYFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.DarkRect.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Center;
@@ -292,9 +291,9 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.YUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setGodTopGradientInstanceYFirstValue = true;
-                    GodTopGradientInstanceYfValueFirst = 28f;
+                    GodTopGradientInstanceYFirstValue = 28f;
                     setHeightFirstValue = true;
-                    HeightfValueFirst = 0f;
+                    HeightFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
@@ -304,9 +303,9 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.Font = "Arial Black";
                     }
                     setTextFontSizeFirstValue = true;
-                    TextFontSizelValueFirst = 22;
+                    TextFontSizeFirstValue = 22;
                     setTextHeightFirstValue = true;
-                    TextHeightfValueFirst = 0f;
+                    TextHeightFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.Text.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -316,7 +315,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
                     }
                     setTextOutlineThicknessFirstValue = true;
-                    TextOutlineThicknesslValueFirst = 1;
+                    TextOutlineThicknessFirstValue = 1;
                     if (interpolationValue < 1)
                     {
                         this.Text.Text = "GAME OVER";
@@ -330,13 +329,13 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
                     }
                     setTextWidthFirstValue = true;
-                    TextWidthfValueFirst = 0f;
+                    TextWidthFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.Text.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
                     }
                     setTextXFirstValue = true;
-                    TextXfValueFirst = 0f;
+                    TextXFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.Text.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -346,7 +345,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setTextYFirstValue = true;
-                    TextYfValueFirst = 170f;
+                    TextYFirstValue = 170f;
                     if (interpolationValue < 1)
                     {
                         this.Text.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -356,7 +355,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
                     }
                     setWidthFirstValue = true;
-                    WidthfValueFirst = 0f;
+                    WidthFirstValue = 0f;
                     if (interpolationValue < 1)
                     {
                         this.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
@@ -369,13 +368,13 @@ namespace Teotihuacan.GumRuntimes
                 case  VariableState.Default:
                 {
                     setDarkRectAlphaSecondValue = true;
-                    DarkRectAlphalValueSecond = 0;
+                    DarkRectAlphaSecondValue = 0;
                     setDarkRectBlueSecondValue = true;
-                    DarkRectBluelValueSecond = 0;
+                    DarkRectBlueSecondValue = 0;
                     setDarkRectGreenSecondValue = true;
-                    DarkRectGreenlValueSecond = 0;
+                    DarkRectGreenSecondValue = 0;
                     setDarkRectHeightSecondValue = true;
-                    DarkRectHeightfValueSecond = 0f;
+                    DarkRectHeightSecondValue = 0f;
                     // Mirror of the first switch. Snapped values come from secondState once
                     // interpolationValue is 1 or more.
                     if (interpolationValue >= 1)
@@ -383,19 +382,19 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
                     }
                     setDarkRectRedSecondValue = true;
-                    DarkRectRedlValueSecond = 0;
+                    DarkRectRedSecondValue = 0;
                     if (interpolationValue >= 1)
                     {
                         this.DarkRect.Visible = true;
                     }
                     setDarkRectWidthSecondValue = true;
-                    DarkRectWidthfValueSecond = 0f;
+                    DarkRectWidthSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.DarkRect.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
                     }
                     setDarkRectXSecondValue = true;
-                    DarkRectXfValueSecond = 0f;
+                    DarkRectXSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.DarkRect.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -405,7 +404,7 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setDarkRectYSecondValue = true;
-                    DarkRectYfValueSecond = 0f;
+                    DarkRectYSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.DarkRect.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Center;
@@ -415,9 +414,9 @@ namespace Teotihuacan.GumRuntimes
                         this.DarkRect.YUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setGodTopGradientInstanceYSecondValue = true;
-                    GodTopGradientInstanceYfValueSecond = 28f;
+                    GodTopGradientInstanceYSecondValue = 28f;
                     setHeightSecondValue = true;
-                    HeightfValueSecond = 0f;
+                    HeightSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
@@ -427,9 +426,9 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.Font = "Arial Black";
                     }
                     setTextFontSizeSecondValue = true;
-                    TextFontSizelValueSecond = 22;
+                    TextFontSizeSecondValue = 22;
                     setTextHeightSecondValue = true;
-                    TextHeightfValueSecond = 0f;
+                    TextHeightSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.Text.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -439,7 +438,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
                     }
                     setTextOutlineThicknessSecondValue = true;
-                    TextOutlineThicknesslValueSecond = 1;
+                    TextOutlineThicknessSecondValue = 1;
                     if (interpolationValue >= 1)
                     {
                         this.Text.Text = "GAME OVER";
@@ -453,13 +452,13 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
                     }
                     setTextWidthSecondValue = true;
-                    TextWidthfValueSecond = 0f;
+                    TextWidthSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.Text.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
                     }
                     setTextXSecondValue = true;
-                    TextXfValueSecond = 0f;
+                    TextXSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.Text.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -469,7 +468,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
                     setTextYSecondValue = true;
-                    TextYfValueSecond = 170f;
+                    TextYSecondValue = 170f;
                     if (interpolationValue >= 1)
                     {
                         this.Text.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -479,7 +478,7 @@ namespace Teotihuacan.GumRuntimes
                         this.Text.YUnits = Gum.Converters.GeneralUnitType.PixelsFromSmall;
                     }
                     setWidthSecondValue = true;
-                    WidthfValueSecond = 0f;
+                    WidthSecondValue = 0f;
                     if (interpolationValue >= 1)
                     {
                         this.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToContainer;
@@ -491,23 +490,23 @@ namespace Teotihuacan.GumRuntimes
             // Integer values are rounded after blending. For example, Alpha from 0 to 255 at 0.5
             // gives 127.5, which RoundToInt turns into a whole number. Float values are assigned
             // unrounded. Each value is written only when both states define it.
-            if (setDarkRectAlphaFirstValue && setDarkRectAlphaSecondValue) DarkRect.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectAlphalValueFirst * (1 - interpolationValue) + DarkRectAlphalValueSecond * interpolationValue);
-            if (setDarkRectBlueFirstValue && setDarkRectBlueSecondValue) DarkRect.Blue = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectBluelValueFirst * (1 - interpolationValue) + DarkRectBluelValueSecond * interpolationValue);
-            if (setDarkRectGreenFirstValue && setDarkRectGreenSecondValue) DarkRect.Green = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectGreenlValueFirst * (1 - interpolationValue) + DarkRectGreenlValueSecond * interpolationValue);
-            if (setDarkRectHeightFirstValue && setDarkRectHeightSecondValue) DarkRect.Height = DarkRectHeightfValueFirst * (1 - interpolationValue) + DarkRectHeightfValueSecond * interpolationValue;
-            if (setDarkRectRedFirstValue && setDarkRectRedSecondValue) DarkRect.Red = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectRedlValueFirst * (1 - interpolationValue) + DarkRectRedlValueSecond * interpolationValue);
-            if (setDarkRectWidthFirstValue && setDarkRectWidthSecondValue) DarkRect.Width = DarkRectWidthfValueFirst * (1 - interpolationValue) + DarkRectWidthfValueSecond * interpolationValue;
-            if (setDarkRectXFirstValue && setDarkRectXSecondValue) DarkRect.X = DarkRectXfValueFirst * (1 - interpolationValue) + DarkRectXfValueSecond * interpolationValue;
-            if (setDarkRectYFirstValue && setDarkRectYSecondValue) DarkRect.Y = DarkRectYfValueFirst * (1 - interpolationValue) + DarkRectYfValueSecond * interpolationValue;
-            if (setGodTopGradientInstanceYFirstValue && setGodTopGradientInstanceYSecondValue) GodTopGradientInstance.Y = GodTopGradientInstanceYfValueFirst * (1 - interpolationValue) + GodTopGradientInstanceYfValueSecond * interpolationValue;
-            if (setHeightFirstValue && setHeightSecondValue) Height = HeightfValueFirst * (1 - interpolationValue) + HeightfValueSecond * interpolationValue;
-            if (setTextFontSizeFirstValue && setTextFontSizeSecondValue) Text.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(TextFontSizelValueFirst * (1 - interpolationValue) + TextFontSizelValueSecond * interpolationValue);
-            if (setTextHeightFirstValue && setTextHeightSecondValue) Text.Height = TextHeightfValueFirst * (1 - interpolationValue) + TextHeightfValueSecond * interpolationValue;
-            if (setTextOutlineThicknessFirstValue && setTextOutlineThicknessSecondValue) Text.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(TextOutlineThicknesslValueFirst * (1 - interpolationValue) + TextOutlineThicknesslValueSecond * interpolationValue);
-            if (setTextWidthFirstValue && setTextWidthSecondValue) Text.Width = TextWidthfValueFirst * (1 - interpolationValue) + TextWidthfValueSecond * interpolationValue;
-            if (setTextXFirstValue && setTextXSecondValue) Text.X = TextXfValueFirst * (1 - interpolationValue) + TextXfValueSecond * interpolationValue;
-            if (setTextYFirstValue && setTextYSecondValue) Text.Y = TextYfValueFirst * (1 - interpolationValue) + TextYfValueSecond * interpolationValue;
-            if (setWidthFirstValue && setWidthSecondValue) Width = WidthfValueFirst * (1 - interpolationValue) + WidthfValueSecond * interpolationValue;
+            if (setDarkRectAlphaFirstValue && setDarkRectAlphaSecondValue) DarkRect.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectAlphaFirstValue * (1 - interpolationValue) + DarkRectAlphaSecondValue * interpolationValue);
+            if (setDarkRectBlueFirstValue && setDarkRectBlueSecondValue) DarkRect.Blue = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectBlueFirstValue * (1 - interpolationValue) + DarkRectBlueSecondValue * interpolationValue);
+            if (setDarkRectGreenFirstValue && setDarkRectGreenSecondValue) DarkRect.Green = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectGreenFirstValue * (1 - interpolationValue) + DarkRectGreenSecondValue * interpolationValue);
+            if (setDarkRectHeightFirstValue && setDarkRectHeightSecondValue) DarkRect.Height = DarkRectHeightFirstValue * (1 - interpolationValue) + DarkRectHeightSecondValue * interpolationValue;
+            if (setDarkRectRedFirstValue && setDarkRectRedSecondValue) DarkRect.Red = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectRedFirstValue * (1 - interpolationValue) + DarkRectRedSecondValue * interpolationValue);
+            if (setDarkRectWidthFirstValue && setDarkRectWidthSecondValue) DarkRect.Width = DarkRectWidthFirstValue * (1 - interpolationValue) + DarkRectWidthSecondValue * interpolationValue;
+            if (setDarkRectXFirstValue && setDarkRectXSecondValue) DarkRect.X = DarkRectXFirstValue * (1 - interpolationValue) + DarkRectXSecondValue * interpolationValue;
+            if (setDarkRectYFirstValue && setDarkRectYSecondValue) DarkRect.Y = DarkRectYFirstValue * (1 - interpolationValue) + DarkRectYSecondValue * interpolationValue;
+            if (setGodTopGradientInstanceYFirstValue && setGodTopGradientInstanceYSecondValue) GodTopGradientInstance.Y = GodTopGradientInstanceYFirstValue * (1 - interpolationValue) + GodTopGradientInstanceYSecondValue * interpolationValue;
+            if (setHeightFirstValue && setHeightSecondValue) Height = HeightFirstValue * (1 - interpolationValue) + HeightSecondValue * interpolationValue;
+            if (setTextFontSizeFirstValue && setTextFontSizeSecondValue) Text.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(TextFontSizeFirstValue * (1 - interpolationValue) + TextFontSizeSecondValue * interpolationValue);
+            if (setTextHeightFirstValue && setTextHeightSecondValue) Text.Height = TextHeightFirstValue * (1 - interpolationValue) + TextHeightSecondValue * interpolationValue;
+            if (setTextOutlineThicknessFirstValue && setTextOutlineThicknessSecondValue) Text.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(TextOutlineThicknessFirstValue * (1 - interpolationValue) + TextOutlineThicknessSecondValue * interpolationValue);
+            if (setTextWidthFirstValue && setTextWidthSecondValue) Text.Width = TextWidthFirstValue * (1 - interpolationValue) + TextWidthSecondValue * interpolationValue;
+            if (setTextXFirstValue && setTextXSecondValue) Text.X = TextXFirstValue * (1 - interpolationValue) + TextXSecondValue * interpolationValue;
+            if (setTextYFirstValue && setTextYSecondValue) Text.Y = TextYFirstValue * (1 - interpolationValue) + TextYSecondValue * interpolationValue;
+            if (setWidthFirstValue && setWidthSecondValue) Width = WidthFirstValue * (1 - interpolationValue) + WidthSecondValue * interpolationValue;
             // The tracked state follows the same threshold as the snapped values. It reports
             // firstState until the blend reaches 1.
             if (interpolationValue < 1)
@@ -534,32 +533,32 @@ namespace Teotihuacan.GumRuntimes
 			
             bool setDarkRectAlphaFirstValue = false;
             bool setDarkRectAlphaSecondValue = false;
-            int DarkRectAlphalValueFirst = 0;
-            int DarkRectAlphalValueSecond = 0;
+            int DarkRectAlphaFirstValue = 0;
+            int DarkRectAlphaSecondValue = 0;
             switch(firstState)
             {
                 case  BlackOverlayAlpha.Transparent:
                     setDarkRectAlphaFirstValue = true;
-                    DarkRectAlphalValueFirst = 0;
+                    DarkRectAlphaFirstValue = 0;
                     break;
                 case  BlackOverlayAlpha.Opaque:
                     setDarkRectAlphaFirstValue = true;
-                    DarkRectAlphalValueFirst = 255;
+                    DarkRectAlphaFirstValue = 255;
                     break;
             }
             switch(secondState)
             {
                 case  BlackOverlayAlpha.Transparent:
                     setDarkRectAlphaSecondValue = true;
-                    DarkRectAlphalValueSecond = 0;
+                    DarkRectAlphaSecondValue = 0;
                     break;
                 case  BlackOverlayAlpha.Opaque:
                     setDarkRectAlphaSecondValue = true;
-                    DarkRectAlphalValueSecond = 255;
+                    DarkRectAlphaSecondValue = 255;
                     break;
             }
             
-            if (setDarkRectAlphaFirstValue && setDarkRectAlphaSecondValue) DarkRect.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectAlphalValueFirst * (1 - interpolationValue) + DarkRectAlphalValueSecond * interpolationValue);
+            if (setDarkRectAlphaFirstValue && setDarkRectAlphaSecondValue) DarkRect.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(DarkRectAlphaFirstValue * (1 - interpolationValue) + DarkRectAlphaSecondValue * interpolationValue);
             if (interpolationValue < 1)
             {
                 mCurrentBlackOverlayAlphaState = firstState;
@@ -583,32 +582,32 @@ namespace Teotihuacan.GumRuntimes
 			
             bool setTextAlphaFirstValue = false;
             bool setTextAlphaSecondValue = false;
-            int TextAlphalValueFirst = 0;
-            int TextAlphalValueSecond = 0;
+            int TextAlphaFirstValue = 0;
+            int TextAlphaSecondValue = 0;
             switch(firstState)
             {
                 case  VisualsAlpha.Transparent:
                     setTextAlphaFirstValue = true;
-                    TextAlphalValueFirst = 0;
+                    TextAlphaFirstValue = 0;
                     break;
                 case  VisualsAlpha.Opaque:
                     setTextAlphaFirstValue = true;
-                    TextAlphalValueFirst = 255;
+                    TextAlphaFirstValue = 255;
                     break;
             }
             switch(secondState)
             {
                 case  VisualsAlpha.Transparent:
                     setTextAlphaSecondValue = true;
-                    TextAlphalValueSecond = 0;
+                    TextAlphaSecondValue = 0;
                     break;
                 case  VisualsAlpha.Opaque:
                     setTextAlphaSecondValue = true;
-                    TextAlphalValueSecond = 255;
+                    TextAlphaSecondValue = 255;
                     break;
             }
             
-            if (setTextAlphaFirstValue && setTextAlphaSecondValue) Text.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(TextAlphalValueFirst * (1 - interpolationValue) + TextAlphalValueSecond * interpolationValue);
+            if (setTextAlphaFirstValue && setTextAlphaSecondValue) Text.Alpha = FlatRedBall.Math.MathFunctions.RoundToInt(TextAlphaFirstValue * (1 - interpolationValue) + TextAlphaSecondValue * interpolationValue);
             if (interpolationValue < 1)
             {
                 mCurrentVisualsAlphaState = firstState;
@@ -1331,14 +1330,14 @@ namespace Teotihuacan.GumRuntimes
         {
             if (fullInstantiation)
             {
-                var repository = Gum.Managers.ObjectFinder.Self.GumProjectSave.Components.First(item => item.Name == "GameOver");
-                ElementSave = repository;
+                var elementSave = Gum.Managers.ObjectFinder.Self.GumProjectSave.Components.First(item => item.Name == "GameOver");
+                ElementSave = elementSave;
                 // Asset paths in the component are relative to the Gum project file. The relative
                 // directory is switched for the build and then put back, so later loads elsewhere
                 // resolve as before.
                 var oldDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
                 FlatRedBall.IO.FileManager.RelativeDirectory = FlatRedBall.IO.FileManager.GetDirectory(Gum.Managers.ObjectFinder.Self.GumProjectSave.FullFileName);
-                repository.SetGraphicalUiElement(this, RenderingLibrary.SystemManagers.Default);
+                elementSave.SetGraphicalUiElement(this, RenderingLibrary.SystemManagers.Default);
                 FlatRedBall.IO.FileManager.RelativeDirectory = oldDirectory;
             }
         }
