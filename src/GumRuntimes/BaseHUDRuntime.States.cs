@@ -1209,13 +1209,13 @@ namespace Teotihuacan.GumRuntimes
             // Texture coordinates are whole texels, so the blend is rounded to the nearest int;
             // e.g. 37 to 40 at 0.5 gives 38.5, rounded.
             if (setEnergySpriteBottomRimTextureHeightFirstValue && setEnergySpriteBottomRimTextureHeightSecondValue)
-            EnergySpriteBottomRim.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureHeightSecondValue * interpolationValue);
+            EnergySpriteBottomRim.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureHeightSecondValue * interpolationValue);
             if (setEnergySpriteBottomRimTextureLeftFirstValue && setEnergySpriteBottomRimTextureLeftSecondValue)
-            EnergySpriteBottomRim.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureLeftSecondValue * interpolationValue);
+            EnergySpriteBottomRim.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureLeftSecondValue * interpolationValue);
             if (setEnergySpriteBottomRimTextureTopFirstValue && setEnergySpriteBottomRimTextureTopSecondValue)
-            EnergySpriteBottomRim.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureTopSecondValue * interpolationValue);
+            EnergySpriteBottomRim.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureTopSecondValue * interpolationValue);
             if (setEnergySpriteBottomRimTextureWidthFirstValue && setEnergySpriteBottomRimTextureWidthSecondValue)
-            EnergySpriteBottomRim.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureWidthSecondValue * interpolationValue);
+            EnergySpriteBottomRim.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteBottomRimTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimTextureWidthSecondValue * interpolationValue);
             if (setEnergySpriteBottomRimXFirstValue && setEnergySpriteBottomRimXSecondValue)
             EnergySpriteBottomRim.X = EnergySpriteBottomRimXFirstValue * (1 - interpolationValue) + EnergySpriteBottomRimXSecondValue * interpolationValue;
             if (setEnergySpriteBottomRimYFirstValue && setEnergySpriteBottomRimYSecondValue)
@@ -1223,25 +1223,25 @@ namespace Teotihuacan.GumRuntimes
             if (setEnergySpriteMainHeightFirstValue && setEnergySpriteMainHeightSecondValue)
             EnergySpriteMain.Height = EnergySpriteMainHeightFirstValue * (1 - interpolationValue) + EnergySpriteMainHeightSecondValue * interpolationValue;
             if (setEnergySpriteMainTextureHeightFirstValue && setEnergySpriteMainTextureHeightSecondValue)
-            EnergySpriteMain.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureHeightSecondValue * interpolationValue);
+            EnergySpriteMain.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureHeightSecondValue * interpolationValue);
             if (setEnergySpriteMainTextureLeftFirstValue && setEnergySpriteMainTextureLeftSecondValue)
-            EnergySpriteMain.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureLeftSecondValue * interpolationValue);
+            EnergySpriteMain.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureLeftSecondValue * interpolationValue);
             if (setEnergySpriteMainTextureTopFirstValue && setEnergySpriteMainTextureTopSecondValue)
-            EnergySpriteMain.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureTopSecondValue * interpolationValue);
+            EnergySpriteMain.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureTopSecondValue * interpolationValue);
             if (setEnergySpriteMainTextureWidthFirstValue && setEnergySpriteMainTextureWidthSecondValue)
-            EnergySpriteMain.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureWidthSecondValue * interpolationValue);
+            EnergySpriteMain.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteMainTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteMainTextureWidthSecondValue * interpolationValue);
             if (setEnergySpriteMainYFirstValue && setEnergySpriteMainYSecondValue)
             EnergySpriteMain.Y = EnergySpriteMainYFirstValue * (1 - interpolationValue) + EnergySpriteMainYSecondValue * interpolationValue;
             if (setEnergySpriteTopRimHeightFirstValue && setEnergySpriteTopRimHeightSecondValue)
             EnergySpriteTopRim.Height = EnergySpriteTopRimHeightFirstValue * (1 - interpolationValue) + EnergySpriteTopRimHeightSecondValue * interpolationValue;
             if (setEnergySpriteTopRimTextureHeightFirstValue && setEnergySpriteTopRimTextureHeightSecondValue)
-            EnergySpriteTopRim.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureHeightSecondValue * interpolationValue);
+            EnergySpriteTopRim.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureHeightFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureHeightSecondValue * interpolationValue);
             if (setEnergySpriteTopRimTextureLeftFirstValue && setEnergySpriteTopRimTextureLeftSecondValue)
-            EnergySpriteTopRim.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureLeftSecondValue * interpolationValue);
+            EnergySpriteTopRim.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureLeftFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureLeftSecondValue * interpolationValue);
             if (setEnergySpriteTopRimTextureTopFirstValue && setEnergySpriteTopRimTextureTopSecondValue)
-            EnergySpriteTopRim.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureTopSecondValue * interpolationValue);
+            EnergySpriteTopRim.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureTopFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureTopSecondValue * interpolationValue);
             if (setEnergySpriteTopRimTextureWidthFirstValue && setEnergySpriteTopRimTextureWidthSecondValue)
-            EnergySpriteTopRim.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureWidthSecondValue * interpolationValue);
+            EnergySpriteTopRim.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(EnergySpriteTopRimTextureWidthFirstValue * (1 - interpolationValue) + EnergySpriteTopRimTextureWidthSecondValue * interpolationValue);
             if (setEnergySpriteTopRimYFirstValue && setEnergySpriteTopRimYSecondValue)
             EnergySpriteTopRim.Y = EnergySpriteTopRimYFirstValue * (1 - interpolationValue) + EnergySpriteTopRimYSecondValue * interpolationValue;
             if (setHealthGaugeHeightFirstValue && setHealthGaugeHeightSecondValue)
@@ -1255,13 +1255,13 @@ namespace Teotihuacan.GumRuntimes
             if (setHealthSpriteBottomRimHeightFirstValue && setHealthSpriteBottomRimHeightSecondValue)
             HealthSpriteBottomRim.Height = HealthSpriteBottomRimHeightFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimHeightSecondValue * interpolationValue;
             if (setHealthSpriteBottomRimTextureHeightFirstValue && setHealthSpriteBottomRimTextureHeightSecondValue)
-            HealthSpriteBottomRim.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureHeightSecondValue * interpolationValue);
+            HealthSpriteBottomRim.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureHeightSecondValue * interpolationValue);
             if (setHealthSpriteBottomRimTextureLeftFirstValue && setHealthSpriteBottomRimTextureLeftSecondValue)
-            HealthSpriteBottomRim.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureLeftSecondValue * interpolationValue);
+            HealthSpriteBottomRim.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureLeftSecondValue * interpolationValue);
             if (setHealthSpriteBottomRimTextureTopFirstValue && setHealthSpriteBottomRimTextureTopSecondValue)
-            HealthSpriteBottomRim.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureTopSecondValue * interpolationValue);
+            HealthSpriteBottomRim.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureTopSecondValue * interpolationValue);
             if (setHealthSpriteBottomRimTextureWidthFirstValue && setHealthSpriteBottomRimTextureWidthSecondValue)
-            HealthSpriteBottomRim.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureWidthSecondValue * interpolationValue);
+            HealthSpriteBottomRim.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteBottomRimTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimTextureWidthSecondValue * interpolationValue);
             if (setHealthSpriteBottomRimXFirstValue && setHealthSpriteBottomRimXSecondValue)
             HealthSpriteBottomRim.X = HealthSpriteBottomRimXFirstValue * (1 - interpolationValue) + HealthSpriteBottomRimXSecondValue * interpolationValue;
             if (setHealthSpriteBottomRimYFirstValue && setHealthSpriteBottomRimYSecondValue)
@@ -1269,37 +1269,37 @@ namespace Teotihuacan.GumRuntimes
             if (setHealthSpriteMainHeightFirstValue && setHealthSpriteMainHeightSecondValue)
             HealthSpriteMain.Height = HealthSpriteMainHeightFirstValue * (1 - interpolationValue) + HealthSpriteMainHeightSecondValue * interpolationValue;
             if (setHealthSpriteMainTextureHeightFirstValue && setHealthSpriteMainTextureHeightSecondValue)
-            HealthSpriteMain.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureHeightSecondValue * interpolationValue);
+            HealthSpriteMain.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureHeightSecondValue * interpolationValue);
             if (setHealthSpriteMainTextureLeftFirstValue && setHealthSpriteMainTextureLeftSecondValue)
-            HealthSpriteMain.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureLeftSecondValue * interpolationValue);
+            HealthSpriteMain.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureLeftSecondValue * interpolationValue);
             if (setHealthSpriteMainTextureTopFirstValue && setHealthSpriteMainTextureTopSecondValue)
-            HealthSpriteMain.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureTopSecondValue * interpolationValue);
+            HealthSpriteMain.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureTopSecondValue * interpolationValue);
             if (setHealthSpriteMainTextureWidthFirstValue && setHealthSpriteMainTextureWidthSecondValue)
-            HealthSpriteMain.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureWidthSecondValue * interpolationValue);
+            HealthSpriteMain.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteMainTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteMainTextureWidthSecondValue * interpolationValue);
             if (setHealthSpriteMainYFirstValue && setHealthSpriteMainYSecondValue)
             HealthSpriteMain.Y = HealthSpriteMainYFirstValue * (1 - interpolationValue) + HealthSpriteMainYSecondValue * interpolationValue;
             if (setHealthSpriteTopRimHeightFirstValue && setHealthSpriteTopRimHeightSecondValue)
             HealthSpriteTopRim.Height = HealthSpriteTopRimHeightFirstValue * (1 - interpolationValue) + HealthSpriteTopRimHeightSecondValue * interpolationValue;
             if (setHealthSpriteTopRimTextureHeightFirstValue && setHealthSpriteTopRimTextureHeightSecondValue)
-            HealthSpriteTopRim.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureHeightSecondValue * interpolationValue);
+            HealthSpriteTopRim.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureHeightFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureHeightSecondValue * interpolationValue);
             if (setHealthSpriteTopRimTextureLeftFirstValue && setHealthSpriteTopRimTextureLeftSecondValue)
-            HealthSpriteTopRim.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureLeftSecondValue * interpolationValue);
+            HealthSpriteTopRim.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureLeftFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureLeftSecondValue * interpolationValue);
             if (setHealthSpriteTopRimTextureTopFirstValue && setHealthSpriteTopRimTextureTopSecondValue)
-            HealthSpriteTopRim.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureTopSecondValue * interpolationValue);
+            HealthSpriteTopRim.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureTopFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureTopSecondValue * interpolationValue);
             if (setHealthSpriteTopRimTextureWidthFirstValue && setHealthSpriteTopRimTextureWidthSecondValue)
-            HealthSpriteTopRim.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureWidthSecondValue * interpolationValue);
+            HealthSpriteTopRim.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(HealthSpriteTopRimTextureWidthFirstValue * (1 - interpolationValue) + HealthSpriteTopRimTextureWidthSecondValue * interpolationValue);
             if (setHealthSpriteTopRimYFirstValue && setHealthSpriteTopRimYSecondValue)
             HealthSpriteTopRim.Y = HealthSpriteTopRimYFirstValue * (1 - interpolationValue) + HealthSpriteTopRimYSecondValue * interpolationValue;
             if (setHeightFirstValue && setHeightSecondValue)
             Height = HeightFirstValue * (1 - interpolationValue) + HeightSecondValue * interpolationValue;
             if (setPanelSpriteTextureHeightFirstValue && setPanelSpriteTextureHeightSecondValue)
-            PanelSprite.TextureHeight = (int)FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureHeightFirstValue * (1 - interpolationValue) + PanelSpriteTextureHeightSecondValue * interpolationValue);
+            PanelSprite.TextureHeight = FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureHeightFirstValue * (1 - interpolationValue) + PanelSpriteTextureHeightSecondValue * interpolationValue);
             if (setPanelSpriteTextureLeftFirstValue && setPanelSpriteTextureLeftSecondValue)
-            PanelSprite.TextureLeft = (int)FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureLeftFirstValue * (1 - interpolationValue) + PanelSpriteTextureLeftSecondValue * interpolationValue);
+            PanelSprite.TextureLeft = FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureLeftFirstValue * (1 - interpolationValue) + PanelSpriteTextureLeftSecondValue * interpolationValue);
             if (setPanelSpriteTextureTopFirstValue && setPanelSpriteTextureTopSecondValue)
-            PanelSprite.TextureTop = (int)FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureTopFirstValue * (1 - interpolationValue) + PanelSpriteTextureTopSecondValue * interpolationValue);
+            PanelSprite.TextureTop = FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureTopFirstValue * (1 - interpolationValue) + PanelSpriteTextureTopSecondValue * interpolationValue);
             if (setPanelSpriteTextureWidthFirstValue && setPanelSpriteTextureWidthSecondValue)
-            PanelSprite.TextureWidth = (int)FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureWidthFirstValue * (1 - interpolationValue) + PanelSpriteTextureWidthSecondValue * interpolationValue);
+            PanelSprite.TextureWidth = FlatRedBall.Math.MathFunctions.RoundToInt(PanelSpriteTextureWidthFirstValue * (1 - interpolationValue) + PanelSpriteTextureWidthSecondValue * interpolationValue);
             if (setPanelSpriteXFirstValue && setPanelSpriteXSecondValue)
             PanelSprite.X = PanelSpriteXFirstValue * (1 - interpolationValue) + PanelSpriteXSecondValue * interpolationValue;
             if (setPanelSpriteYFirstValue && setPanelSpriteYSecondValue)
@@ -1743,13 +1743,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     // A texture rectangle moves by its own Default amount, e.g. left 53 + 53 =
                     // 106.
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Height", Type = "int", Value = (int)(PanelSprite.TextureHeight + 65)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Height", Type = "int", Value = PanelSprite.TextureHeight + 65
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Left", Type = "int", Value = (int)(PanelSprite.TextureLeft + 53)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Left", Type = "int", Value = PanelSprite.TextureLeft + 53
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Top", Type = "int", Value = (int)(PanelSprite.TextureTop + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Top", Type = "int", Value = PanelSprite.TextureTop + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Width", Type = "int", Value = (int)(PanelSprite.TextureWidth + 16)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.Texture Width", Type = "int", Value = PanelSprite.TextureWidth + 16
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "PanelSprite.X", Type = "float", Value = PanelSprite.X + 0f
                         });
@@ -1778,13 +1778,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Address", Type = "TextureAddress", Value = HealthSpriteMain.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Height", Type = "int", Value = (int)(HealthSpriteMain.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Height", Type = "int", Value = HealthSpriteMain.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Left", Type = "int", Value = (int)(HealthSpriteMain.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Left", Type = "int", Value = HealthSpriteMain.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Top", Type = "int", Value = (int)(HealthSpriteMain.TextureTop + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Top", Type = "int", Value = HealthSpriteMain.TextureTop + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Width", Type = "int", Value = (int)(HealthSpriteMain.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Texture Width", Type = "int", Value = HealthSpriteMain.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteMain.Visible", Type = "bool", Value = HealthSpriteMain.Visible
                         });
@@ -1800,13 +1800,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Address", Type = "TextureAddress", Value = HealthSpriteTopRim.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Height", Type = "int", Value = (int)(HealthSpriteTopRim.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Height", Type = "int", Value = HealthSpriteTopRim.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Left", Type = "int", Value = (int)(HealthSpriteTopRim.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Left", Type = "int", Value = HealthSpriteTopRim.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Top", Type = "int", Value = (int)(HealthSpriteTopRim.TextureTop + 4)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Top", Type = "int", Value = HealthSpriteTopRim.TextureTop + 4
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Width", Type = "int", Value = (int)(HealthSpriteTopRim.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Texture Width", Type = "int", Value = HealthSpriteTopRim.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteTopRim.Y", Type = "float", Value = HealthSpriteTopRim.Y + 0f
                         });
@@ -1820,13 +1820,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Address", Type = "TextureAddress", Value = HealthSpriteBottomRim.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Height", Type = "int", Value = (int)(HealthSpriteBottomRim.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Height", Type = "int", Value = HealthSpriteBottomRim.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Left", Type = "int", Value = (int)(HealthSpriteBottomRim.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Left", Type = "int", Value = HealthSpriteBottomRim.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Top", Type = "int", Value = (int)(HealthSpriteBottomRim.TextureTop + 4)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Top", Type = "int", Value = HealthSpriteBottomRim.TextureTop + 4
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Width", Type = "int", Value = (int)(HealthSpriteBottomRim.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.Texture Width", Type = "int", Value = HealthSpriteBottomRim.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "HealthSpriteBottomRim.X", Type = "float", Value = HealthSpriteBottomRim.X + 0f
                         });
@@ -1860,13 +1860,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Address", Type = "TextureAddress", Value = EnergySpriteMain.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Height", Type = "int", Value = (int)(EnergySpriteMain.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Height", Type = "int", Value = EnergySpriteMain.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Left", Type = "int", Value = (int)(EnergySpriteMain.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Left", Type = "int", Value = EnergySpriteMain.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Top", Type = "int", Value = (int)(EnergySpriteMain.TextureTop + 7)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Top", Type = "int", Value = EnergySpriteMain.TextureTop + 7
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Width", Type = "int", Value = (int)(EnergySpriteMain.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Texture Width", Type = "int", Value = EnergySpriteMain.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteMain.Y", Type = "float", Value = EnergySpriteMain.Y + 1f
                         });
@@ -1880,13 +1880,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Address", Type = "TextureAddress", Value = EnergySpriteTopRim.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Height", Type = "int", Value = (int)(EnergySpriteTopRim.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Height", Type = "int", Value = EnergySpriteTopRim.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Left", Type = "int", Value = (int)(EnergySpriteTopRim.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Left", Type = "int", Value = EnergySpriteTopRim.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Top", Type = "int", Value = (int)(EnergySpriteTopRim.TextureTop + 10)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Top", Type = "int", Value = EnergySpriteTopRim.TextureTop + 10
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Width", Type = "int", Value = (int)(EnergySpriteTopRim.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Texture Width", Type = "int", Value = EnergySpriteTopRim.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteTopRim.Y", Type = "float", Value = EnergySpriteTopRim.Y + 0f
                         });
@@ -1900,13 +1900,13 @@ namespace Teotihuacan.GumRuntimes
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Address", Type = "TextureAddress", Value = EnergySpriteBottomRim.TextureAddress
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Height", Type = "int", Value = (int)(EnergySpriteBottomRim.TextureHeight + 1)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Height", Type = "int", Value = EnergySpriteBottomRim.TextureHeight + 1
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Left", Type = "int", Value = (int)(EnergySpriteBottomRim.TextureLeft + 37)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Left", Type = "int", Value = EnergySpriteBottomRim.TextureLeft + 37
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Top", Type = "int", Value = (int)(EnergySpriteBottomRim.TextureTop + 10)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Top", Type = "int", Value = EnergySpriteBottomRim.TextureTop + 10
                         });
-                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Width", Type = "int", Value = (int)(EnergySpriteBottomRim.TextureWidth + 6)
+                    newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.Texture Width", Type = "int", Value = EnergySpriteBottomRim.TextureWidth + 6
                         });
                     newState.Variables.Add(new VariableSave{ SetsValue = true, Name = "EnergySpriteBottomRim.X", Type = "float", Value = EnergySpriteBottomRim.X + 0f
                         });

@@ -697,30 +697,30 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
             switch(state)
             {
                 case  VariableState.Default:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Height", Type = "float", Value = (object)this.Height});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width", Type = "float", Value = (object)this.Width});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width Units", Type = "DimensionUnitType", Value = (object)this.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height", Type = "float", Value = (object)this.BackgroundInstance.Height});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height Units", Type = "DimensionUnitType", Value = (object)this.BackgroundInstance.HeightUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width", Type = "float", Value = (object)this.BackgroundInstance.Width});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width Units", Type = "DimensionUnitType", Value = (object)this.BackgroundInstance.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = (object)this.BackgroundInstance.X});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.BackgroundInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = (object)this.BackgroundInstance.Y});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.BackgroundInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.YUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.TextInstance.CurrentColorCategoryState});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.HorizontalAlignment", Type = "HorizontalAlignment", Value = (object)this.TextInstance.HorizontalAlignment});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.VerticalAlignment", Type = "VerticalAlignment", Value = (object)this.TextInstance.VerticalAlignment});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width", Type = "float", Value = (object)this.TextInstance.Width});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width Units", Type = "DimensionUnitType", Value = (object)this.TextInstance.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X", Type = "float", Value = (object)this.TextInstance.X});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.TextInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Units", Type = "PositionUnitType", Value = (object)this.TextInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y", Type = "float", Value = (object)this.TextInstance.Y});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.TextInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Units", Type = "PositionUnitType", Value = (object)this.TextInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Height", Type = "float", Value = this.Height});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width", Type = "float", Value = this.Width});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width Units", Type = "DimensionUnitType", Value = this.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height", Type = "float", Value = this.BackgroundInstance.Height});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height Units", Type = "DimensionUnitType", Value = this.BackgroundInstance.HeightUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width", Type = "float", Value = this.BackgroundInstance.Width});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width Units", Type = "DimensionUnitType", Value = this.BackgroundInstance.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = this.BackgroundInstance.X});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = this.BackgroundInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = this.BackgroundInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = this.BackgroundInstance.Y});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = this.BackgroundInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = this.BackgroundInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.TextInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.HorizontalAlignment", Type = "HorizontalAlignment", Value = this.TextInstance.HorizontalAlignment});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.VerticalAlignment", Type = "VerticalAlignment", Value = this.TextInstance.VerticalAlignment});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width", Type = "float", Value = this.TextInstance.Width});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width Units", Type = "DimensionUnitType", Value = this.TextInstance.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X", Type = "float", Value = this.TextInstance.X});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Origin", Type = "HorizontalAlignment", Value = this.TextInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Units", Type = "PositionUnitType", Value = this.TextInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y", Type = "float", Value = this.TextInstance.Y});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Origin", Type = "VerticalAlignment", Value = this.TextInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Units", Type = "PositionUnitType", Value = this.TextInstance.YUnits});
                     break;
             }
             return newState;
@@ -736,30 +736,30 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
             switch(state)
             {
                 case  VariableState.Default:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Height", Type = "float", Value = (object)(this.Height + 32)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width", Type = "float", Value = (object)(this.Width + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width Units", Type = "DimensionUnitType", Value = (object)this.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height", Type = "float", Value = (object)(this.BackgroundInstance.Height + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height Units", Type = "DimensionUnitType", Value = (object)this.BackgroundInstance.HeightUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width", Type = "float", Value = (object)(this.BackgroundInstance.Width + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width Units", Type = "DimensionUnitType", Value = (object)this.BackgroundInstance.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = (object)(this.BackgroundInstance.X + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.BackgroundInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = (object)(this.BackgroundInstance.Y + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.BackgroundInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.YUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.TextInstance.CurrentColorCategoryState});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.HorizontalAlignment", Type = "HorizontalAlignment", Value = (object)this.TextInstance.HorizontalAlignment});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.VerticalAlignment", Type = "VerticalAlignment", Value = (object)this.TextInstance.VerticalAlignment});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width", Type = "float", Value = (object)(this.TextInstance.Width + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width Units", Type = "DimensionUnitType", Value = (object)this.TextInstance.WidthUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X", Type = "float", Value = (object)(this.TextInstance.X + 8)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.TextInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Units", Type = "PositionUnitType", Value = (object)this.TextInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y", Type = "float", Value = (object)(this.TextInstance.Y + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.TextInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Units", Type = "PositionUnitType", Value = (object)this.TextInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Height", Type = "float", Value = this.Height + 32});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width", Type = "float", Value = this.Width + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "Width Units", Type = "DimensionUnitType", Value = this.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height", Type = "float", Value = this.BackgroundInstance.Height + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Height Units", Type = "DimensionUnitType", Value = this.BackgroundInstance.HeightUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width", Type = "float", Value = this.BackgroundInstance.Width + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Width Units", Type = "DimensionUnitType", Value = this.BackgroundInstance.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = this.BackgroundInstance.X + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = this.BackgroundInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = this.BackgroundInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = this.BackgroundInstance.Y + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = this.BackgroundInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = this.BackgroundInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.TextInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.HorizontalAlignment", Type = "HorizontalAlignment", Value = this.TextInstance.HorizontalAlignment});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.VerticalAlignment", Type = "VerticalAlignment", Value = this.TextInstance.VerticalAlignment});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width", Type = "float", Value = this.TextInstance.Width + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Width Units", Type = "DimensionUnitType", Value = this.TextInstance.WidthUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X", Type = "float", Value = this.TextInstance.X + 8});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Origin", Type = "HorizontalAlignment", Value = this.TextInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.X Units", Type = "PositionUnitType", Value = this.TextInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y", Type = "float", Value = this.TextInstance.Y + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Origin", Type = "VerticalAlignment", Value = this.TextInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "TextInstance.Y Units", Type = "PositionUnitType", Value = this.TextInstance.YUnits});
                     break;
             }
             return newState;
@@ -774,19 +774,19 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
             switch(state)
             {
                 case  ListBoxItemCategory.Enabled:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
                     break;
                 case  ListBoxItemCategory.Highlighted:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = (object)this.BackgroundInstance.X});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.BackgroundInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = (object)this.BackgroundInstance.Y});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.BackgroundInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = this.BackgroundInstance.X});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = this.BackgroundInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = this.BackgroundInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = this.BackgroundInstance.Y});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = this.BackgroundInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = this.BackgroundInstance.YUnits});
                     break;
                 case  ListBoxItemCategory.Selected:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
                     break;
             }
             return newState;
@@ -801,19 +801,19 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
             switch(state)
             {
                 case  ListBoxItemCategory.Enabled:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
                     break;
                 case  ListBoxItemCategory.Highlighted:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = (object)(this.BackgroundInstance.X + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = (object)this.BackgroundInstance.XOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.XUnits});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = (object)(this.BackgroundInstance.Y + 0)});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = (object)this.BackgroundInstance.YOrigin});
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = (object)this.BackgroundInstance.YUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X", Type = "float", Value = this.BackgroundInstance.X + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Origin", Type = "HorizontalAlignment", Value = this.BackgroundInstance.XOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.X Units", Type = "PositionUnitType", Value = this.BackgroundInstance.XUnits});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y", Type = "float", Value = this.BackgroundInstance.Y + 0});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Origin", Type = "VerticalAlignment", Value = this.BackgroundInstance.YOrigin});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.Y Units", Type = "PositionUnitType", Value = this.BackgroundInstance.YUnits});
                     break;
                 case  ListBoxItemCategory.Selected:
-                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = (object)this.BackgroundInstance.CurrentColorCategoryState});
+                    newState.Variables.Add(new Gum.DataTypes.Variables.VariableSave { SetsValue = true, Name = "BackgroundInstance.ColorCategoryState", Type = "ColorCategoryState", Value = this.BackgroundInstance.CurrentColorCategoryState});
                     break;
             }
             return newState;

@@ -140,10 +140,10 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
                 throw new Exception("interpolationValue cannot be NaN");
             }
 
-            bool setOpacity0 = false;
-            bool setOpacity1 = false;
-            float opacity0 = 0f;
-            float opacity1 = 0f;
+            bool setHeight0 = false;
+            bool setHeight1 = false;
+            float height0 = 0f;
+            float height1 = 0f;
 
 
             bool setSpriteGodBodyVanishingTextureHeight0 = false;
@@ -202,8 +202,8 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
             {
                 case VariableState.Default:
                 {
-                    setOpacity0 = true; 
-                    opacity0 = 0f; 
+                    setHeight0 = true; 
+                    height0 = 0f; 
                     // Properties that cannot be blended (units, origins, source files, texture
                     // address) snap instead. They keep the first state's value while
                     // interpolationValue is below 1 and take the second state's value at 1 or
@@ -255,8 +255,8 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
             {
                 case VariableState.Default:
                 {
-                    setOpacity1 = true; 
-                    opacity1 = 0f; 
+                    setHeight1 = true; 
+                    height1 = 0f; 
                     if (interpolationValue >= 1) { this.HeightUnits = Gum.DataTypes.DimensionUnitType.PercentageOfParent;  }
                     if (interpolationValue >= 1) { this.SetProperty("SpriteGodBodyVanishing.SourceFile", "HUDs_Menus_SpriteSheet.png");  }
                     if (interpolationValue >= 1) { SpriteGodBodyVanishing.TextureAddress = Gum.Managers.TextureAddress.Custom;  }
@@ -300,64 +300,64 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
             }
 
 
-            if(setOpacity0 && setOpacity1)
+            if(setHeight0 && setHeight1)
             {
-                this.Height = (float)(opacity0  * (1 - interpolationValue) + opacity1  * interpolationValue );
+                this.Height = height0  * (1 - interpolationValue) + height1  * interpolationValue ;
             }
             if(setSpriteGodBodyVanishingTextureHeight0 && setSpriteGodBodyVanishingTextureHeight1)
             {
                 // Texture coordinates are ints, so each blend is rounded. For example, a left edge
                 // going from 2 to 52 at 0.25 gives 2*0.75 + 52*0.25 = 14.5, which is rounded to an
                 // int.
-                this.SpriteGodBodyVanishing.TextureHeight = (int)MathFunctions.RoundToInt(spriteGodBodyVanishingTextureHeight0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureHeight1  * interpolationValue );
+                this.SpriteGodBodyVanishing.TextureHeight = MathFunctions.RoundToInt(spriteGodBodyVanishingTextureHeight0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureHeight1  * interpolationValue );
             }
             if(setSpriteGodBodyVanishingTextureLeft0 && setSpriteGodBodyVanishingTextureLeft1)
             {
-                this.SpriteGodBodyVanishing.TextureLeft = (int)MathFunctions.RoundToInt(spriteGodBodyVanishingTextureLeft0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureLeft1  * interpolationValue );
+                this.SpriteGodBodyVanishing.TextureLeft = MathFunctions.RoundToInt(spriteGodBodyVanishingTextureLeft0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureLeft1  * interpolationValue );
             }
             if(setSpriteGodBodyVanishingTextureTop0 && setSpriteGodBodyVanishingTextureTop1)
             {
-                this.SpriteGodBodyVanishing.TextureTop = (int)MathFunctions.RoundToInt(spriteGodBodyVanishingTextureTop0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureTop1  * interpolationValue );
+                this.SpriteGodBodyVanishing.TextureTop = MathFunctions.RoundToInt(spriteGodBodyVanishingTextureTop0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureTop1  * interpolationValue );
             }
             if(setSpriteGodBodyVanishingTextureWidth0 && setSpriteGodBodyVanishingTextureWidth1)
             {
-                this.SpriteGodBodyVanishing.TextureWidth = (int)MathFunctions.RoundToInt(spriteGodBodyVanishingTextureWidth0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureWidth1  * interpolationValue );
+                this.SpriteGodBodyVanishing.TextureWidth = MathFunctions.RoundToInt(spriteGodBodyVanishingTextureWidth0  * (1 - interpolationValue) + spriteGodBodyVanishingTextureWidth1  * interpolationValue );
             }
             if(setSpriteGodBodyVanishingX0 && setSpriteGodBodyVanishingX1)
             {
-                this.SpriteGodBodyVanishing.X = (float)(spriteGodBodyVanishingX0  * (1 - interpolationValue) + spriteGodBodyVanishingX1  * interpolationValue );
+                this.SpriteGodBodyVanishing.X = spriteGodBodyVanishingX0  * (1 - interpolationValue) + spriteGodBodyVanishingX1  * interpolationValue ;
             }
             if(setSpriteGodBodyVanishingY0 && setSpriteGodBodyVanishingY1)
             {
-                this.SpriteGodBodyVanishing.Y = (float)(spriteGodBodyVanishingY0  * (1 - interpolationValue) + spriteGodBodyVanishingY1  * interpolationValue );
+                this.SpriteGodBodyVanishing.Y = spriteGodBodyVanishingY0  * (1 - interpolationValue) + spriteGodBodyVanishingY1  * interpolationValue ;
             }
             if(setSpriteGodHeadTextureHeight0 && setSpriteGodHeadTextureHeight1)
             {
-                this.SpriteGodHead.TextureHeight = (int)MathFunctions.RoundToInt(spriteGodHeadTextureHeight0  * (1 - interpolationValue) + spriteGodHeadTextureHeight1  * interpolationValue );
+                this.SpriteGodHead.TextureHeight = MathFunctions.RoundToInt(spriteGodHeadTextureHeight0  * (1 - interpolationValue) + spriteGodHeadTextureHeight1  * interpolationValue );
             }
             if(setSpriteGodHeadTextureLeft0 && setSpriteGodHeadTextureLeft1)
             {
-                this.SpriteGodHead.TextureLeft = (int)MathFunctions.RoundToInt(spriteGodHeadTextureLeft0  * (1 - interpolationValue) + spriteGodHeadTextureLeft1  * interpolationValue );
+                this.SpriteGodHead.TextureLeft = MathFunctions.RoundToInt(spriteGodHeadTextureLeft0  * (1 - interpolationValue) + spriteGodHeadTextureLeft1  * interpolationValue );
             }
             if(setSpriteGodHeadTextureTop0 && setSpriteGodHeadTextureTop1)
             {
-                this.SpriteGodHead.TextureTop = (int)MathFunctions.RoundToInt(spriteGodHeadTextureTop0  * (1 - interpolationValue) + spriteGodHeadTextureTop1  * interpolationValue );
+                this.SpriteGodHead.TextureTop = MathFunctions.RoundToInt(spriteGodHeadTextureTop0  * (1 - interpolationValue) + spriteGodHeadTextureTop1  * interpolationValue );
             }
             if(setSpriteGodHeadTextureWidth0 && setSpriteGodHeadTextureWidth1)
             {
-                this.SpriteGodHead.TextureWidth = (int)MathFunctions.RoundToInt(spriteGodHeadTextureWidth0  * (1 - interpolationValue) + spriteGodHeadTextureWidth1  * interpolationValue );
+                this.SpriteGodHead.TextureWidth = MathFunctions.RoundToInt(spriteGodHeadTextureWidth0  * (1 - interpolationValue) + spriteGodHeadTextureWidth1  * interpolationValue );
             }
             if(setSpriteGodHeadX0 && setSpriteGodHeadX1)
             {
-                this.SpriteGodHead.X = (float)(spriteGodHeadX0  * (1 - interpolationValue) + spriteGodHeadX1  * interpolationValue );
+                this.SpriteGodHead.X = spriteGodHeadX0  * (1 - interpolationValue) + spriteGodHeadX1  * interpolationValue ;
             }
             if(setSpriteGodHeadY0 && setSpriteGodHeadY1)
             {
-                this.SpriteGodHead.Y = (float)(spriteGodHeadY0  * (1 - interpolationValue) + spriteGodHeadY1  * interpolationValue );
+                this.SpriteGodHead.Y = spriteGodHeadY0  * (1 - interpolationValue) + spriteGodHeadY1  * interpolationValue ;
             }
             if(setWidth0 && setWidth1)
             {
-                this.Width = (float)(width0  * (1 - interpolationValue) + width1  * interpolationValue );
+                this.Width = width0  * (1 - interpolationValue) + width1  * interpolationValue ;
             }
 
             // The tracked state follows the same threshold as the snapped properties: the first
@@ -434,11 +434,11 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
             {
                 // Both sprites always receive the same blended alpha, so the head and body fade in
                 // step.
-                this.SpriteGodBodyVanishing.Alpha = (int)MathFunctions.RoundToInt(spriteGodBodyVanishingAlpha0  * (1 - interpolationValue) + spriteGodBodyVanishingAlpha1  * interpolationValue );
+                this.SpriteGodBodyVanishing.Alpha = MathFunctions.RoundToInt(spriteGodBodyVanishingAlpha0  * (1 - interpolationValue) + spriteGodBodyVanishingAlpha1  * interpolationValue );
             }
             if(setSpriteGodHeadAlpha0 && setSpriteGodHeadAlpha1)
             {
-                this.SpriteGodHead.Alpha = (int)MathFunctions.RoundToInt(spriteGodHeadAlpha0  * (1 - interpolationValue) + spriteGodHeadAlpha1  * interpolationValue );
+                this.SpriteGodHead.Alpha = MathFunctions.RoundToInt(spriteGodHeadAlpha0  * (1 - interpolationValue) + spriteGodHeadAlpha1  * interpolationValue );
             }
 
             // Only the backing field is set, so the setter's fixed 0/255 values do not overwrite
@@ -454,7 +454,7 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
         }
 
 
-        #region InterpolateBetween (float)
+        #region Interpolate To VariableState
 
         /// <summary>
         /// The tweener runs its position from 0 to 1 over secondsToTake and feeds each position
@@ -529,7 +529,7 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
         #endregion
 
 
-        #region InterpolateBetween (int)
+        #region Interpolate To Alpha
 
         public Tweener InterpolateTo (Alpha fromState, Alpha toState, double secondsToTake, InterpolationType interpolationType, Easing easing, object owner = null)
         {
@@ -631,8 +631,7 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
                 var toReturn = new  DelegateInstruction(() => {
                     // Both "Alpha/Transparent" and "Alpha/Opaque" must exist. FirstOrDefault
                     // returns null for a missing state, and the following Clone would then throw.
-                    var extraVariablesForCategory = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "Alpha/Transparent");
-                    var fromAsStateSave = extraVariablesForCategory.Clone();
+                    var fromAsStateSave = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "Alpha/Transparent").Clone();
                     var toAsStateSave = this.ElementSave.AllStates.FirstOrDefault(item => item.Name == "Alpha/Opaque").Clone();
                     // The difference is Opaque minus Transparent, 255 - 0 = 255 per sprite.
                     // Cloning first keeps the saved states themselves unchanged.
@@ -756,34 +755,34 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
             switch(state)
             {
                 case VariableState.Default:
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "Height", Type = "float", Value = this.Height + (float)0f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "Height", Type = "float", Value = this.Height + 0f});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "Height Units", Type = "DimensionUnitType", Value = this.HeightUnits});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "Width", Type = "float", Value = this.Width + (float)0f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "Width", Type = "float", Value = this.Width + 0f});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "Width Units", Type = "DimensionUnitType", Value = this.WidthUnits});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "X Origin", Type = "HorizontalAlignment", Value = this.XOrigin});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "X Units", Type = "PositionUnitType", Value = this.XUnits});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodHead.SourceFile", Type = "string", Value = this.SpriteGodHead.SourceFile});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodHead.Texture Address", Type = "TextureAddress", Value = this.SpriteGodHead.TextureAddress});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Height", Type = "int", Value = this.SpriteGodHead.TextureHeight + (int)144});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Left", Type = "int", Value = this.SpriteGodHead.TextureLeft + (int)71});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Top", Type = "int", Value = this.SpriteGodHead.TextureTop + (int)1});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Width", Type = "int", Value = this.SpriteGodHead.TextureWidth + (int)150});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.X", Type = "float", Value = this.SpriteGodHead.X + (float)10f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Height", Type = "int", Value = this.SpriteGodHead.TextureHeight + 144});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Left", Type = "int", Value = this.SpriteGodHead.TextureLeft + 71});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Top", Type = "int", Value = this.SpriteGodHead.TextureTop + 1});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Texture Width", Type = "int", Value = this.SpriteGodHead.TextureWidth + 150});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.X", Type = "float", Value = this.SpriteGodHead.X + 10f});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodHead.X Origin", Type = "HorizontalAlignment", Value = this.SpriteGodHead.XOrigin});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodHead.X Units", Type = "PositionUnitType", Value = this.SpriteGodHead.XUnits});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Y", Type = "float", Value = this.SpriteGodHead.Y + (float)0f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Y", Type = "float", Value = this.SpriteGodHead.Y + 0f});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodBodyVanishing.SourceFile", Type = "string", Value = this.SpriteGodBodyVanishing.SourceFile});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodBodyVanishing.Texture Address", Type = "TextureAddress", Value = this.SpriteGodBodyVanishing.TextureAddress});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Height", Type = "int", Value = this.SpriteGodBodyVanishing.TextureHeight + (int)23});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Left", Type = "int", Value = this.SpriteGodBodyVanishing.TextureLeft + (int)2});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Top", Type = "int", Value = this.SpriteGodBodyVanishing.TextureTop + (int)150});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Width", Type = "int", Value = this.SpriteGodBodyVanishing.TextureWidth + (int)51});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.X", Type = "float", Value = this.SpriteGodBodyVanishing.X + (float)0f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Height", Type = "int", Value = this.SpriteGodBodyVanishing.TextureHeight + 23});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Left", Type = "int", Value = this.SpriteGodBodyVanishing.TextureLeft + 2});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Top", Type = "int", Value = this.SpriteGodBodyVanishing.TextureTop + 150});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Texture Width", Type = "int", Value = this.SpriteGodBodyVanishing.TextureWidth + 51});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.X", Type = "float", Value = this.SpriteGodBodyVanishing.X + 0f});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodBodyVanishing.X Origin", Type = "HorizontalAlignment", Value = this.SpriteGodBodyVanishing.XOrigin});
                     newState.Variables.Add(new VariableSave {SetsValue = true, Name = "SpriteGodBodyVanishing.X Units", Type = "PositionUnitType", Value = this.SpriteGodBodyVanishing.XUnits});
                     // The body's Y moves by 136 per relative application. For example, 136 becomes
                     // 272.
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Y", Type = "float", Value = this.SpriteGodBodyVanishing.Y + (float)136f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Y", Type = "float", Value = this.SpriteGodBodyVanishing.Y + 136f});
                     break;
             }
             return newState;
@@ -817,12 +816,12 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
                 case Alpha.Transparent:
                     // The Transparent offsets are zero, so a relative Transparent tween leaves
                     // alpha where it is.
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Alpha", Type = "int", Value = this.SpriteGodHead.Alpha + (int)0f});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Alpha", Type = "int", Value = this.SpriteGodBodyVanishing.Alpha + (int)0f});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Alpha", Type = "int", Value = this.SpriteGodHead.Alpha + 0});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Alpha", Type = "int", Value = this.SpriteGodBodyVanishing.Alpha + 0});
                     break;
                 case Alpha.Opaque:
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Alpha", Type = "int", Value = this.SpriteGodHead.Alpha + (int)255});
-                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Alpha", Type = "int", Value = this.SpriteGodBodyVanishing.Alpha + (int)255});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodHead.Alpha", Type = "int", Value = this.SpriteGodHead.Alpha + 255});
+                    newState.Variables.Add(new VariableSave {SetsValue = true,  Name = "SpriteGodBodyVanishing.Alpha", Type = "int", Value = this.SpriteGodBodyVanishing.Alpha + 255});
                     break;
             }
             return newState;
@@ -911,9 +910,9 @@ namespace Teotihuacan.GumRuntimes.Menus.MenuParts
 			
             base.SetInitialState();
             
-                    // Applied after the base initial state, so the Default layout and sprite
-                    // regions win over anything the base set.
-                    CurrentVariableState = Menus.MenuParts.GodTopGradientRuntime.VariableState.Default;
+            // Applied after the base initial state, so the Default layout and sprite
+            // regions win over anything the base set.
+            CurrentVariableState = VariableState.Default;
             
             
             
