@@ -76,46 +76,46 @@ if (float.IsNaN(interpolationValue))
 {
 throw new System.Exception("interpolationValue cannot be NaN");
 }
-bool ContainerRuntimeShouldInterpolateFirstHeight = false;
-bool ContainerRuntimeShouldInterpolateSecondHeight = false;
-float ContainerRuntimeFirstHeight= 0;
-float ContainerRuntimeSecondHeight= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstFontSize = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondFontSize = false;
-int TextRuntimeWaveMessageFirstFontSize= 0;
-int TextRuntimeWaveMessageSecondFontSize= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstHeight = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondHeight = false;
-float TextRuntimeWaveMessageFirstHeight= 0;
-float TextRuntimeWaveMessageSecondHeight= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstOutlineThickness = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondOutlineThickness = false;
-int TextRuntimeWaveMessageFirstOutlineThickness= 0;
-int TextRuntimeWaveMessageSecondOutlineThickness= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstWidth = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondWidth = false;
-float TextRuntimeWaveMessageFirstWidth= 0;
-float TextRuntimeWaveMessageSecondWidth= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstX = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondX = false;
-float TextRuntimeWaveMessageFirstX= 0;
-float TextRuntimeWaveMessageSecondX= 0;
-bool TextRuntimeWaveMessageShouldInterpolateFirstY = false;
-bool TextRuntimeWaveMessageShouldInterpolateSecondY = false;
-float TextRuntimeWaveMessageFirstY= 0;
-float TextRuntimeWaveMessageSecondY= 0;
-bool ContainerRuntimeShouldInterpolateFirstWidth = false;
-bool ContainerRuntimeShouldInterpolateSecondWidth = false;
-float ContainerRuntimeFirstWidth= 0;
-float ContainerRuntimeSecondWidth= 0;
-bool ContainerRuntimeShouldInterpolateFirstX = false;
-bool ContainerRuntimeShouldInterpolateSecondX = false;
-float ContainerRuntimeFirstX= 0;
-float ContainerRuntimeSecondX= 0;
-bool ContainerRuntimeShouldInterpolateFirstY = false;
-bool ContainerRuntimeShouldInterpolateSecondY = false;
-float ContainerRuntimeFirstY= 0;
-float ContainerRuntimeSecondY= 0;
+bool setHeightFirstValue = false;
+bool setHeightSecondValue = false;
+float HeightFirstValue= 0;
+float HeightSecondValue= 0;
+bool setWaveMessageFontSizeFirstValue = false;
+bool setWaveMessageFontSizeSecondValue = false;
+int WaveMessageFontSizeFirstValue= 0;
+int WaveMessageFontSizeSecondValue= 0;
+bool setWaveMessageHeightFirstValue = false;
+bool setWaveMessageHeightSecondValue = false;
+float WaveMessageHeightFirstValue= 0;
+float WaveMessageHeightSecondValue= 0;
+bool setWaveMessageOutlineThicknessFirstValue = false;
+bool setWaveMessageOutlineThicknessSecondValue = false;
+int WaveMessageOutlineThicknessFirstValue= 0;
+int WaveMessageOutlineThicknessSecondValue= 0;
+bool setWaveMessageWidthFirstValue = false;
+bool setWaveMessageWidthSecondValue = false;
+float WaveMessageWidthFirstValue= 0;
+float WaveMessageWidthSecondValue= 0;
+bool setWaveMessageXFirstValue = false;
+bool setWaveMessageXSecondValue = false;
+float WaveMessageXFirstValue= 0;
+float WaveMessageXSecondValue= 0;
+bool setWaveMessageYFirstValue = false;
+bool setWaveMessageYSecondValue = false;
+float WaveMessageYFirstValue= 0;
+float WaveMessageYSecondValue= 0;
+bool setWidthFirstValue = false;
+bool setWidthSecondValue = false;
+float WidthFirstValue= 0;
+float WidthSecondValue= 0;
+bool setXFirstValue = false;
+bool setXSecondValue = false;
+float XFirstValue= 0;
+float XSecondValue= 0;
+bool setYFirstValue = false;
+bool setYSecondValue = false;
+float YFirstValue= 0;
+float YSecondValue= 0;
 switch(firstState)
 {
 case VariableState.Default:
@@ -127,8 +127,8 @@ if (interpolationValue < 1)
 {
 this.ClipsChildren  = false;
 }
-ContainerRuntimeShouldInterpolateFirstHeight = true;
-ContainerRuntimeFirstHeight = 100f;
+setHeightFirstValue = true;
+HeightFirstValue = 100f;
 if (interpolationValue < 1)
 {
 this.HeightUnits  = Gum.DataTypes.DimensionUnitType.Absolute;
@@ -141,10 +141,10 @@ if (interpolationValue < 1)
 {
 WaveMessage.Font  = "Arial Black";
 }
-TextRuntimeWaveMessageShouldInterpolateFirstFontSize = true;
-TextRuntimeWaveMessageFirstFontSize = 30;
-TextRuntimeWaveMessageShouldInterpolateFirstHeight = true;
-TextRuntimeWaveMessageFirstHeight = 0f;
+setWaveMessageFontSizeFirstValue = true;
+WaveMessageFontSizeFirstValue = 30;
+setWaveMessageHeightFirstValue = true;
+WaveMessageHeightFirstValue = 0f;
 if (interpolationValue < 1)
 {
 WaveMessage.HeightUnits  = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -153,8 +153,8 @@ if (interpolationValue < 1)
 {
 WaveMessage.HorizontalAlignment  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
 }
-TextRuntimeWaveMessageShouldInterpolateFirstOutlineThickness = true;
-TextRuntimeWaveMessageFirstOutlineThickness = 1;
+setWaveMessageOutlineThicknessFirstValue = true;
+WaveMessageOutlineThicknessFirstValue = 1;
 if (interpolationValue < 1)
 {
 WaveMessage.Text  = "Wave Complete";
@@ -171,14 +171,14 @@ if (interpolationValue < 1)
 {
 WaveMessage.Visible  = true;
 }
-TextRuntimeWaveMessageShouldInterpolateFirstWidth = true;
-TextRuntimeWaveMessageFirstWidth = 0f;
+setWaveMessageWidthFirstValue = true;
+WaveMessageWidthFirstValue = 0f;
 if (interpolationValue < 1)
 {
 WaveMessage.WidthUnits  = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
 }
-TextRuntimeWaveMessageShouldInterpolateFirstX = true;
-TextRuntimeWaveMessageFirstX = 0f;
+setWaveMessageXFirstValue = true;
+WaveMessageXFirstValue = 0f;
 if (interpolationValue < 1)
 {
 WaveMessage.XOrigin  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -187,8 +187,8 @@ if (interpolationValue < 1)
 {
 WaveMessage.XUnits  = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
 }
-TextRuntimeWaveMessageShouldInterpolateFirstY = true;
-TextRuntimeWaveMessageFirstY = 170f;
+setWaveMessageYFirstValue = true;
+WaveMessageYFirstValue = 170f;
 if (interpolationValue < 1)
 {
 WaveMessage.YOrigin  = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -197,8 +197,8 @@ if (interpolationValue < 1)
 {
 WaveMessage.YUnits  = Gum.Converters.GeneralUnitType.PixelsFromSmall;
 }
-ContainerRuntimeShouldInterpolateFirstWidth = true;
-ContainerRuntimeFirstWidth = 100f;
+setWidthFirstValue = true;
+WidthFirstValue = 100f;
 if (interpolationValue < 1)
 {
 this.WidthUnits  = Gum.DataTypes.DimensionUnitType.Absolute;
@@ -207,8 +207,8 @@ if (interpolationValue < 1)
 {
 this.WrapsChildren  = false;
 }
-ContainerRuntimeShouldInterpolateFirstX = true;
-ContainerRuntimeFirstX = 0f;
+setXFirstValue = true;
+XFirstValue = 0f;
 if (interpolationValue < 1)
 {
 this.XOrigin  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -217,8 +217,8 @@ if (interpolationValue < 1)
 {
 this.XUnits  = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
 }
-ContainerRuntimeShouldInterpolateFirstY = true;
-ContainerRuntimeFirstY = 0f;
+setYFirstValue = true;
+YFirstValue = 0f;
 if (interpolationValue < 1)
 {
 this.YOrigin  = RenderingLibrary.Graphics.VerticalAlignment.Center;
@@ -240,8 +240,8 @@ if (interpolationValue >= 1)
 {
 this.ClipsChildren  = false;
 }
-ContainerRuntimeShouldInterpolateSecondHeight = true;
-ContainerRuntimeSecondHeight = 100f;
+setHeightSecondValue = true;
+HeightSecondValue = 100f;
 if (interpolationValue >= 1)
 {
 this.HeightUnits  = Gum.DataTypes.DimensionUnitType.Absolute;
@@ -254,10 +254,10 @@ if (interpolationValue >= 1)
 {
 WaveMessage.Font  = "Arial Black";
 }
-TextRuntimeWaveMessageShouldInterpolateSecondFontSize = true;
-TextRuntimeWaveMessageSecondFontSize = 30;
-TextRuntimeWaveMessageShouldInterpolateSecondHeight = true;
-TextRuntimeWaveMessageSecondHeight = 0f;
+setWaveMessageFontSizeSecondValue = true;
+WaveMessageFontSizeSecondValue = 30;
+setWaveMessageHeightSecondValue = true;
+WaveMessageHeightSecondValue = 0f;
 if (interpolationValue >= 1)
 {
 WaveMessage.HeightUnits  = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -266,8 +266,8 @@ if (interpolationValue >= 1)
 {
 WaveMessage.HorizontalAlignment  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
 }
-TextRuntimeWaveMessageShouldInterpolateSecondOutlineThickness = true;
-TextRuntimeWaveMessageSecondOutlineThickness = 1;
+setWaveMessageOutlineThicknessSecondValue = true;
+WaveMessageOutlineThicknessSecondValue = 1;
 if (interpolationValue >= 1)
 {
 WaveMessage.Text  = "Wave Complete";
@@ -284,14 +284,14 @@ if (interpolationValue >= 1)
 {
 WaveMessage.Visible  = true;
 }
-TextRuntimeWaveMessageShouldInterpolateSecondWidth = true;
-TextRuntimeWaveMessageSecondWidth = 0f;
+setWaveMessageWidthSecondValue = true;
+WaveMessageWidthSecondValue = 0f;
 if (interpolationValue >= 1)
 {
 WaveMessage.WidthUnits  = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
 }
-TextRuntimeWaveMessageShouldInterpolateSecondX = true;
-TextRuntimeWaveMessageSecondX = 0f;
+setWaveMessageXSecondValue = true;
+WaveMessageXSecondValue = 0f;
 if (interpolationValue >= 1)
 {
 WaveMessage.XOrigin  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -300,8 +300,8 @@ if (interpolationValue >= 1)
 {
 WaveMessage.XUnits  = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
 }
-TextRuntimeWaveMessageShouldInterpolateSecondY = true;
-TextRuntimeWaveMessageSecondY = 170f;
+setWaveMessageYSecondValue = true;
+WaveMessageYSecondValue = 170f;
 if (interpolationValue >= 1)
 {
 WaveMessage.YOrigin  = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -310,8 +310,8 @@ if (interpolationValue >= 1)
 {
 WaveMessage.YUnits  = Gum.Converters.GeneralUnitType.PixelsFromSmall;
 }
-ContainerRuntimeShouldInterpolateSecondWidth = true;
-ContainerRuntimeSecondWidth = 100f;
+setWidthSecondValue = true;
+WidthSecondValue = 100f;
 if (interpolationValue >= 1)
 {
 this.WidthUnits  = Gum.DataTypes.DimensionUnitType.Absolute;
@@ -320,8 +320,8 @@ if (interpolationValue >= 1)
 {
 this.WrapsChildren  = false;
 }
-ContainerRuntimeShouldInterpolateSecondX = true;
-ContainerRuntimeSecondX = 0f;
+setXSecondValue = true;
+XSecondValue = 0f;
 if (interpolationValue >= 1)
 {
 this.XOrigin  = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -330,8 +330,8 @@ if (interpolationValue >= 1)
 {
 this.XUnits  = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
 }
-ContainerRuntimeShouldInterpolateSecondY = true;
-ContainerRuntimeSecondY = 0f;
+setYSecondValue = true;
+YSecondValue = 0f;
 if (interpolationValue >= 1)
 {
 this.YOrigin  = RenderingLibrary.Graphics.VerticalAlignment.Center;
@@ -342,45 +342,45 @@ this.YUnits  = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
 }
 break;
 }
-if (ContainerRuntimeShouldInterpolateFirstHeight && ContainerRuntimeShouldInterpolateSecondHeight)
+if (setHeightFirstValue && setHeightSecondValue)
 {
-this.Height = ContainerRuntimeFirstHeight * (1 - interpolationValue) + ContainerRuntimeSecondHeight * interpolationValue;
+this.Height = HeightFirstValue * (1 - interpolationValue) + HeightSecondValue * interpolationValue;
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstFontSize && TextRuntimeWaveMessageShouldInterpolateSecondFontSize)
+if (setWaveMessageFontSizeFirstValue && setWaveMessageFontSizeSecondValue)
 {
-WaveMessage.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(TextRuntimeWaveMessageFirstFontSize * (1 - interpolationValue) + TextRuntimeWaveMessageSecondFontSize * interpolationValue);
+WaveMessage.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(WaveMessageFontSizeFirstValue * (1 - interpolationValue) + WaveMessageFontSizeSecondValue * interpolationValue);
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstHeight && TextRuntimeWaveMessageShouldInterpolateSecondHeight)
+if (setWaveMessageHeightFirstValue && setWaveMessageHeightSecondValue)
 {
-WaveMessage.Height = TextRuntimeWaveMessageFirstHeight * (1 - interpolationValue) + TextRuntimeWaveMessageSecondHeight * interpolationValue;
+WaveMessage.Height = WaveMessageHeightFirstValue * (1 - interpolationValue) + WaveMessageHeightSecondValue * interpolationValue;
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstOutlineThickness && TextRuntimeWaveMessageShouldInterpolateSecondOutlineThickness)
+if (setWaveMessageOutlineThicknessFirstValue && setWaveMessageOutlineThicknessSecondValue)
 {
-WaveMessage.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(TextRuntimeWaveMessageFirstOutlineThickness * (1 - interpolationValue) + TextRuntimeWaveMessageSecondOutlineThickness * interpolationValue);
+WaveMessage.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(WaveMessageOutlineThicknessFirstValue * (1 - interpolationValue) + WaveMessageOutlineThicknessSecondValue * interpolationValue);
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstWidth && TextRuntimeWaveMessageShouldInterpolateSecondWidth)
+if (setWaveMessageWidthFirstValue && setWaveMessageWidthSecondValue)
 {
-WaveMessage.Width = TextRuntimeWaveMessageFirstWidth * (1 - interpolationValue) + TextRuntimeWaveMessageSecondWidth * interpolationValue;
+WaveMessage.Width = WaveMessageWidthFirstValue * (1 - interpolationValue) + WaveMessageWidthSecondValue * interpolationValue;
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstX && TextRuntimeWaveMessageShouldInterpolateSecondX)
+if (setWaveMessageXFirstValue && setWaveMessageXSecondValue)
 {
-WaveMessage.X = TextRuntimeWaveMessageFirstX * (1 - interpolationValue) + TextRuntimeWaveMessageSecondX * interpolationValue;
+WaveMessage.X = WaveMessageXFirstValue * (1 - interpolationValue) + WaveMessageXSecondValue * interpolationValue;
 }
-if (TextRuntimeWaveMessageShouldInterpolateFirstY && TextRuntimeWaveMessageShouldInterpolateSecondY)
+if (setWaveMessageYFirstValue && setWaveMessageYSecondValue)
 {
-WaveMessage.Y = TextRuntimeWaveMessageFirstY * (1 - interpolationValue) + TextRuntimeWaveMessageSecondY * interpolationValue;
+WaveMessage.Y = WaveMessageYFirstValue * (1 - interpolationValue) + WaveMessageYSecondValue * interpolationValue;
 }
-if (ContainerRuntimeShouldInterpolateFirstWidth && ContainerRuntimeShouldInterpolateSecondWidth)
+if (setWidthFirstValue && setWidthSecondValue)
 {
-this.Width = ContainerRuntimeFirstWidth * (1 - interpolationValue) + ContainerRuntimeSecondWidth * interpolationValue;
+this.Width = WidthFirstValue * (1 - interpolationValue) + WidthSecondValue * interpolationValue;
 }
-if (ContainerRuntimeShouldInterpolateFirstX && ContainerRuntimeShouldInterpolateSecondX)
+if (setXFirstValue && setXSecondValue)
 {
-this.X = ContainerRuntimeFirstX * (1 - interpolationValue) + ContainerRuntimeSecondX * interpolationValue;
+this.X = XFirstValue * (1 - interpolationValue) + XSecondValue * interpolationValue;
 }
-if (ContainerRuntimeShouldInterpolateFirstY && ContainerRuntimeShouldInterpolateSecondY)
+if (setYFirstValue && setYSecondValue)
 {
-this.Y = ContainerRuntimeFirstY * (1 - interpolationValue) + ContainerRuntimeSecondY * interpolationValue;
+this.Y = YFirstValue * (1 - interpolationValue) + YSecondValue * interpolationValue;
 }
 if (interpolationValue < 1)
 {
@@ -833,10 +833,10 @@ if (fullInstantiation)
 {
 var elementSave = Gum.Managers.ObjectFinder.Self.GumProjectSave.Components.First(item => item.Name  == "WaveState");
 this.ElementSave = elementSave;
-var oldFileName = FlatRedBall.IO.FileManager.RelativeDirectory;
+var oldDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
 FlatRedBall.IO.FileManager.RelativeDirectory = FlatRedBall.IO.FileManager.GetDirectory(Gum.Managers.ObjectFinder.Self.GumProjectSave.FullFileName);
 elementSave.SetGraphicalUiElement(this, RenderingLibrary.SystemManagers.Default);
-FlatRedBall.IO.FileManager.RelativeDirectory = oldFileName;
+FlatRedBall.IO.FileManager.RelativeDirectory = oldDirectory;
 }
 }
 public override void SetInitialState()
