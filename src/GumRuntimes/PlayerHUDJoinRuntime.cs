@@ -39,9 +39,7 @@ public class PlayerHUDJoinRuntime : ContainerRuntime
             {
                 Height = 88f;
                 HeightUnits = Gum.DataTypes.DimensionUnitType.Absolute;
-                // Width is written through base while the other values go through this type; both
-                // end at the same property since this class does not redefine Width.
-                base.Width = 16f;
+                Width = 16f;
                 // The source file goes through SetProperty by its dotted name rather than a typed
                 // property on the sprite.
                 this.SetProperty("PanelSprite.SourceFile", "huds_menus_spritesheet.png");

@@ -70,40 +70,40 @@ namespace Teotihuacan.GumRuntimes
                 throw new System.Exception("interpolationValue cannot be NaN");
             }
 
-            // Each Set0/Set1 pair records whether both states define the value; a value is blended
-            // only when both sides supply it.
-            bool GodTopGradientInstanceYSet0 = false;
-            bool GodTopGradientInstanceYSet1 = false;
+            // Each set…FirstValue/set…SecondValue pair records whether each state defines the value;
+            // a value is blended only when both sides supply it.
+            bool setGodTopGradientInstanceYFirstValue = false;
+            bool setGodTopGradientInstanceYSecondValue = false;
             float GodTopGradientInstanceYFirstValue= 0;
             float GodTopGradientInstanceYSecondValue= 0;
-            bool Text_FontSizeSet0 = false;
-            bool Text_FontSizeSet1 = false;
-            int Text_FontSizeFirstValue= 0;
-            int Text_FontSizeSecondValue= 0;
-            bool Text_HeightSet0 = false;
-            bool Text_HeightSet1 = false;
-            float Text_HeightFirstValue= 0;
-            float Text_HeightSecondValue= 0;
-            bool Text_OutlineThicknessSet0 = false;
-            bool Text_OutlineThicknessSet1 = false;
-            int Text_OutlineThicknessFirstValue= 0;
-            int Text_OutlineThicknessSecondValue= 0;
-            bool Text_WidthSet0 = false;
-            bool Text_WidthSet1 = false;
-            float Text_WidthFirstValue= 0;
-            float Text_WidthSecondValue= 0;
-            bool Text_XSet0 = false;
-            bool Text_XSet1 = false;
-            float Text_XFirstValue= 0;
-            float Text_XSecondValue= 0;
-            bool Text_YSet0 = false;
-            bool Text_YSet1 = false;
-            float Text_YFirstValue= 0;
-            float Text_YSecondValue= 0;
+            bool setTextFontSizeFirstValue = false;
+            bool setTextFontSizeSecondValue = false;
+            int TextFontSizeFirstValue= 0;
+            int TextFontSizeSecondValue= 0;
+            bool setTextHeightFirstValue = false;
+            bool setTextHeightSecondValue = false;
+            float TextHeightFirstValue= 0;
+            float TextHeightSecondValue= 0;
+            bool setTextOutlineThicknessFirstValue = false;
+            bool setTextOutlineThicknessSecondValue = false;
+            int TextOutlineThicknessFirstValue= 0;
+            int TextOutlineThicknessSecondValue= 0;
+            bool setTextWidthFirstValue = false;
+            bool setTextWidthSecondValue = false;
+            float TextWidthFirstValue= 0;
+            float TextWidthSecondValue= 0;
+            bool setTextXFirstValue = false;
+            bool setTextXSecondValue = false;
+            float TextXFirstValue= 0;
+            float TextXSecondValue= 0;
+            bool setTextYFirstValue = false;
+            bool setTextYSecondValue = false;
+            float TextYFirstValue= 0;
+            float TextYSecondValue= 0;
             switch(firstState)
             {
                 case  VariableState.Default:
-                    GodTopGradientInstanceYSet0 = true;
+                    setGodTopGradientInstanceYFirstValue = true;
                     GodTopGradientInstanceYFirstValue = 15F;
                     // Values that cannot be mixed, such as fonts, strings, units and alignments,
                     // take the first state's setting for the whole span below 1.
@@ -111,10 +111,10 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.Font = "Arial Black";
                     }
-                    Text_FontSizeSet0 = true;
-                    Text_FontSizeFirstValue = 22;
-                    Text_HeightSet0 = true;
-                    Text_HeightFirstValue = 0F;
+                    setTextFontSizeFirstValue = true;
+                    TextFontSizeFirstValue = 22;
+                    setTextHeightFirstValue = true;
+                    TextHeightFirstValue = 0F;
                     if (interpolationValue < 1)
                     {
                         this.Text.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -123,8 +123,8 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
                     }
-                    Text_OutlineThicknessSet0 = true;
-                    Text_OutlineThicknessFirstValue = 1;
+                    setTextOutlineThicknessFirstValue = true;
+                    TextOutlineThicknessFirstValue = 1;
                     if (interpolationValue < 1)
                     {
                         this.Text.Text = "You did it!\nCongratulations.";
@@ -137,14 +137,14 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
                     }
-                    Text_WidthSet0 = true;
-                    Text_WidthFirstValue = 0F;
+                    setTextWidthFirstValue = true;
+                    TextWidthFirstValue = 0F;
                     if (interpolationValue < 1)
                     {
                         this.Text.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
                     }
-                    Text_XSet0 = true;
-                    Text_XFirstValue = 0F;
+                    setTextXFirstValue = true;
+                    TextXFirstValue = 0F;
                     if (interpolationValue < 1)
                     {
                         this.Text.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -153,8 +153,8 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
-                    Text_YSet0 = true;
-                    Text_YFirstValue = 170F;
+                    setTextYFirstValue = true;
+                    TextYFirstValue = 170F;
                     if (interpolationValue < 1)
                     {
                         this.Text.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -168,7 +168,7 @@ namespace Teotihuacan.GumRuntimes
             switch(secondState)
             {
                 case  VariableState.Default:
-                    GodTopGradientInstanceYSet1 = true;
+                    setGodTopGradientInstanceYSecondValue = true;
                     GodTopGradientInstanceYSecondValue = 15F;
                     // At exactly 1 and above, the second state's values replace what the first
                     // state set.
@@ -176,10 +176,10 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.Font = "Arial Black";
                     }
-                    Text_FontSizeSet1 = true;
-                    Text_FontSizeSecondValue = 22;
-                    Text_HeightSet1 = true;
-                    Text_HeightSecondValue = 0F;
+                    setTextFontSizeSecondValue = true;
+                    TextFontSizeSecondValue = 22;
+                    setTextHeightSecondValue = true;
+                    TextHeightSecondValue = 0F;
                     if (interpolationValue >= 1)
                     {
                         this.Text.HeightUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
@@ -188,8 +188,8 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.HorizontalAlignment = RenderingLibrary.Graphics.HorizontalAlignment.Center;
                     }
-                    Text_OutlineThicknessSet1 = true;
-                    Text_OutlineThicknessSecondValue = 1;
+                    setTextOutlineThicknessSecondValue = true;
+                    TextOutlineThicknessSecondValue = 1;
                     if (interpolationValue >= 1)
                     {
                         this.Text.Text = "You did it!\nCongratulations.";
@@ -202,14 +202,14 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.VerticalAlignment = RenderingLibrary.Graphics.VerticalAlignment.Center;
                     }
-                    Text_WidthSet1 = true;
-                    Text_WidthSecondValue = 0F;
+                    setTextWidthSecondValue = true;
+                    TextWidthSecondValue = 0F;
                     if (interpolationValue >= 1)
                     {
                         this.Text.WidthUnits = Gum.DataTypes.DimensionUnitType.RelativeToChildren;
                     }
-                    Text_XSet1 = true;
-                    Text_XSecondValue = 0F;
+                    setTextXSecondValue = true;
+                    TextXSecondValue = 0F;
                     if (interpolationValue >= 1)
                     {
                         this.Text.XOrigin = RenderingLibrary.Graphics.HorizontalAlignment.Center;
@@ -218,8 +218,8 @@ namespace Teotihuacan.GumRuntimes
                     {
                         this.Text.XUnits = Gum.Converters.GeneralUnitType.PixelsFromMiddle;
                     }
-                    Text_YSet1 = true;
-                    Text_YSecondValue = 170F;
+                    setTextYSecondValue = true;
+                    TextYSecondValue = 170F;
                     if (interpolationValue >= 1)
                     {
                         this.Text.YOrigin = RenderingLibrary.Graphics.VerticalAlignment.Top;
@@ -232,35 +232,35 @@ namespace Teotihuacan.GumRuntimes
             }
             // Linear mix: with 15 at both ends the result is always 15; with ends of 10 and 20, a
             // value of 0.25 gives 12.5.
-            if (GodTopGradientInstanceYSet0 && GodTopGradientInstanceYSet1)
+            if (setGodTopGradientInstanceYFirstValue && setGodTopGradientInstanceYSecondValue)
             {
                 this.GodTopGradientInstance.Y = (GodTopGradientInstanceYFirstValue * (1-interpolationValue) + GodTopGradientInstanceYSecondValue * interpolationValue);
             }
             // Integer values are mixed as floats and then rounded, so a font size of 22 to 30 at
             // 0.5 gives 26.
-            if (Text_FontSizeSet0 && Text_FontSizeSet1)
+            if (setTextFontSizeFirstValue && setTextFontSizeSecondValue)
             {
-                this.Text.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(Text_FontSizeFirstValue * (1-interpolationValue) + Text_FontSizeSecondValue * interpolationValue);
+                this.Text.FontSize = FlatRedBall.Math.MathFunctions.RoundToInt(TextFontSizeFirstValue * (1-interpolationValue) + TextFontSizeSecondValue * interpolationValue);
             }
-            if (Text_HeightSet0 && Text_HeightSet1)
+            if (setTextHeightFirstValue && setTextHeightSecondValue)
             {
-                this.Text.Height = (Text_HeightFirstValue * (1-interpolationValue) + Text_HeightSecondValue * interpolationValue);
+                this.Text.Height = (TextHeightFirstValue * (1-interpolationValue) + TextHeightSecondValue * interpolationValue);
             }
-            if (Text_OutlineThicknessSet0 && Text_OutlineThicknessSet1)
+            if (setTextOutlineThicknessFirstValue && setTextOutlineThicknessSecondValue)
             {
-                this.Text.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(Text_OutlineThicknessFirstValue * (1-interpolationValue) + Text_OutlineThicknessSecondValue * interpolationValue);
+                this.Text.OutlineThickness = FlatRedBall.Math.MathFunctions.RoundToInt(TextOutlineThicknessFirstValue * (1-interpolationValue) + TextOutlineThicknessSecondValue * interpolationValue);
             }
-            if (Text_WidthSet0 && Text_WidthSet1)
+            if (setTextWidthFirstValue && setTextWidthSecondValue)
             {
-                this.Text.Width = (Text_WidthFirstValue * (1-interpolationValue) + Text_WidthSecondValue * interpolationValue);
+                this.Text.Width = (TextWidthFirstValue * (1-interpolationValue) + TextWidthSecondValue * interpolationValue);
             }
-            if (Text_XSet0 && Text_XSet1)
+            if (setTextXFirstValue && setTextXSecondValue)
             {
-                this.Text.X = (Text_XFirstValue * (1-interpolationValue) + Text_XSecondValue * interpolationValue);
+                this.Text.X = (TextXFirstValue * (1-interpolationValue) + TextXSecondValue * interpolationValue);
             }
-            if (Text_YSet0 && Text_YSet1)
+            if (setTextYFirstValue && setTextYSecondValue)
             {
-                this.Text.Y = (Text_YFirstValue * (1-interpolationValue) + Text_YSecondValue * interpolationValue);
+                this.Text.Y = (TextYFirstValue * (1-interpolationValue) + TextYSecondValue * interpolationValue);
             }
             // The reported state flips at the same threshold as the values that snap, so it always
             // names the state whose discrete values are in place.
@@ -684,14 +684,14 @@ namespace Teotihuacan.GumRuntimes
             
                 // Relative paths are resolved against the project's directory while children load;
                 // the earlier directory is put back afterwards so other loaders are not affected.
-                var directoryToMakeRelative = FlatRedBall.IO.FileManager.RelativeDirectory;
+                var oldDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
 
                 FlatRedBall.IO.FileManager.RelativeDirectory = FlatRedBall.IO.FileManager.GetDirectory(
                     Gum.Managers.ObjectFinder.Self.GumProjectSave.FullFileName);
 
                 GumRuntime.ElementSaveExtensions.SetGraphicalUiElement(element, this, RenderingLibrary.SystemManagers.Default);
 
-                FlatRedBall.IO.FileManager.RelativeDirectory = directoryToMakeRelative;
+                FlatRedBall.IO.FileManager.RelativeDirectory = oldDirectory;
 
             }
         }

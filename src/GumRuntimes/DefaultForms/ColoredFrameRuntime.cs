@@ -950,10 +950,10 @@ namespace Teotihuacan.GumRuntimes.DefaultForms
                 // RelativeDirectory is switched to the Gum project's folder while the element is
                 // built, so the texture path loads relative to the project file. It is then set
                 // back so other file loading is unaffected.
-                var currentDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
+                var oldDirectory = FlatRedBall.IO.FileManager.RelativeDirectory;
                 FlatRedBall.IO.FileManager.RelativeDirectory = FlatRedBall.IO.FileManager.GetDirectory(Gum.Managers.ObjectFinder.Self.GumProjectSave.FullFileName);
                 element.SetGraphicalUiElement(this, RenderingLibrary.SystemManagers.Default);
-                FlatRedBall.IO.FileManager.RelativeDirectory = currentDirectory;
+                FlatRedBall.IO.FileManager.RelativeDirectory = oldDirectory;
             }
 
             
