@@ -23,19 +23,14 @@ namespace Teotihuacan.GumRuntimes
             switch(state)
             {
                 case VariableState.Default:
-                    // Adding 0f forces the boxed value to be a float, which agrees with Type =
-                    // "float". The same pattern is used for every Width, Height, X and Y below.
-                    // Removing it would leave the value's boxed type to whatever the property
-                    // returns.
+                    // Each number is the live value plus the Default state's value for it, here 0.
                     currentState.Variables.Add(new Gum.DataTypes.Variables.VariableSave {
                     SetsValue = true,
                     Name = "Height",
                     Type = "float",
                     Value = this.Height + 0f
                     });
-                    // Unit and origin values are enums stored as boxed values. Their Type string
-                    // must name the enum exactly, because the Type field is the only type
-                    // information carried in the entry.
+                    // Unit and origin values are enums, taken over as they are.
                     currentState.Variables.Add(new Gum.DataTypes.Variables.VariableSave {
                     SetsValue = true,
                     Name = "Height Units",

@@ -29,8 +29,7 @@ namespace Teotihuacan.GumRuntimes
             {
                 if (fadeInAndCountDownAnimationRelative == null)
                 {
-                    // Built lazily like the absolute animation and with the same 5-second length,
-                    // but its steps start from the current values instead of fixed states.
+                    // Built lazily like the absolute animation and with the same 5-second length.
                     fadeInAndCountDownAnimationRelative = new FlatRedBall.Gum.Animation.GumAnimation(5, FadeInAndCountDownAnimationRelativeInstructions);
                 }
                 return fadeInAndCountDownAnimationRelative;
@@ -140,8 +139,8 @@ namespace Teotihuacan.GumRuntimes
                     StateInterpolationPlugin.TweenerManager.Self.Add(tweener1);
                     
                 });
-                // One second after the fade starts, which matches the fade's one-second tween so
-                // "3" appears as the screen clears.
+                // One second after the fade starts, as the fade's one-second tween ends; "3"
+                // shows when this step's own tween ends.
                 toReturn.TimeToExecute = FlatRedBall.TimeManager.CurrentTime + 1;
                 toReturn.Target = target;
                 yield return toReturn;

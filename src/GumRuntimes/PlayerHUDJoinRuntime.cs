@@ -30,8 +30,8 @@ public class PlayerHUDJoinRuntime : ContainerRuntime
     public PlayerHUDJoinRuntime.VariableState CurrentVariableState
     {
         get => mCurrentVariableState;
-        // Setting Default writes the full base look, including the Player1 portrait rectangle, so
-        // it overrides any earlier portrait or Right choice.
+        // Setting Default writes the base look, including the Player1 portrait and the left panel
+        // rectangle; it leaves the origins and units that Right sets as they are.
         set
         {
             mCurrentVariableState = value;
@@ -114,8 +114,8 @@ public class PlayerHUDJoinRuntime : ContainerRuntime
     public PlayerHUDJoinRuntime.LeftRightVersion? CurrentLeftRightVersionState
     {
         get => mCurrentLeftRightVersionState;
-        // Null is ignored, and there is no value that returns to the left look; once Right is
-        // applied it stays until Default is set again.
+        // Null is ignored, and there is no value that returns to the left look; Default later puts
+        // back only the left panel rectangle.
         set
         {
             if (value != null)
@@ -571,8 +571,8 @@ public class PlayerHUDJoinRuntime : ContainerRuntime
     }
 
     /// <summary>
-    /// Blends between two LeftRightVersion states; with a single Right value the rectangle stays
-    /// constant and only the stored state is updated.
+    /// Blends between two LeftRightVersion states; with a single Right value it writes the Right
+    /// panel rectangle, origins and units, and the stored state.
     /// </summary>
     public void InterpolateBetween(PlayerHUDJoinRuntime.LeftRightVersion firstState, PlayerHUDJoinRuntime.LeftRightVersion secondState, float interpolationValue)
     {
