@@ -16,7 +16,7 @@ using FlatRedBall.Screens;
 
 namespace Teotihuacan.Factories
 {
-    public class BulletExplosionFactory : Teotihuacan.Performance.IEntityFactory
+    public class BulletExplosionFactory : IEntityFactory
     {
         static string mContentManagerName;
         static List<System.Collections.IList> ListsToAddTo = new List<System.Collections.IList>();
@@ -45,27 +45,24 @@ namespace Teotihuacan.Factories
 
             foreach (var list in ListsToAddTo)
             {
-// Sorted insertion applies only to PositionedObjectList targets when SortAxis is X or Y. Any other
-// list, or a null SortAxis, gets a plain append.
-if(SortAxis == FlatRedBall.Math.Axis.X && list is PositionedObjectList<BulletExplosion>)
-{
-    var sortPosition = x;
-    // GetFirstAfter searches the whole list, so the insert keeps a list that is already ordered on
-    // this axis in that order.
-    var indexToAddAt = (list as PositionedObjectList<BulletExplosion>).GetFirstAfter(sortPosition, FlatRedBall.Math.Axis.X, 0, list.Count);
-    list.Insert(indexToAddAt, instance);
-}
-else 
-if(SortAxis == FlatRedBall.Math.Axis.Y && list is PositionedObjectList<BulletExplosion>)
-{
-    var sortPosition = y;
-    var indexToAddAt = (list as PositionedObjectList<BulletExplosion>).GetFirstAfter(sortPosition, FlatRedBall.Math.Axis.Y, 0, list.Count);
-    list.Insert(indexToAddAt, instance);
-}
-else
-{
-    list.Add(instance);
-}
+                // Sorted insertion applies only to PositionedObjectList targets when SortAxis is X
+                // or Y. Any other list, or a null SortAxis, gets a plain append.
+                if(SortAxis == FlatRedBall.Math.Axis.X && list is PositionedObjectList<BulletExplosion>)
+                {
+                    // GetFirstAfter searches the whole list, so the insert keeps a list that is
+                    // already ordered on this axis in that order.
+                    var indexToAddAt = (list as PositionedObjectList<BulletExplosion>).GetFirstAfter(x, FlatRedBall.Math.Axis.X, 0, list.Count);
+                    list.Insert(indexToAddAt, instance);
+                }
+                else if(SortAxis == FlatRedBall.Math.Axis.Y && list is PositionedObjectList<BulletExplosion>)
+                {
+                    var indexToAddAt = (list as PositionedObjectList<BulletExplosion>).GetFirstAfter(y, FlatRedBall.Math.Axis.Y, 0, list.Count);
+                    list.Insert(indexToAddAt, instance);
+                }
+                else
+                {
+                    list.Add(instance);
+                }
             }
 
             // The event fires only after the instance is in the managers and in every registered
@@ -134,19 +131,19 @@ else
             ListsToAddTo.Clear();
         }
         
-        object Teotihuacan.Performance.IEntityFactory.CreateNew() 
+        object IEntityFactory.CreateNew() 
         {
             return CreateNew();
         }
-        object Teotihuacan.Performance.IEntityFactory.CreateNew(FlatRedBall.Graphics.Layer layer) 
+        object IEntityFactory.CreateNew(FlatRedBall.Graphics.Layer layer) 
         {
             return CreateNew(layer);
         }
-        void Teotihuacan.Performance.IEntityFactory.Initialize(string contentManagerName) 
+        void IEntityFactory.Initialize(string contentManagerName) 
         {
             Initialize(contentManagerName);
         }
-        void Teotihuacan.Performance.IEntityFactory.ClearListsToAddTo() 
+        void IEntityFactory.ClearListsToAddTo() 
         {
             ClearListsToAddTo();
         }
