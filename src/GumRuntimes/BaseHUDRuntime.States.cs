@@ -190,7 +190,7 @@ namespace Teotihuacan.GumRuntimes
         }
         /// <summary>
         /// Null is ignored, so once set this property cannot go back to null. Since the portrait
-        /// states set nothing, the switch only records the value.
+        /// states set nothing, the setter only records the value.
         /// </summary>
         public PortraitCategory? CurrentPortraitCategoryState 
         { 
@@ -200,13 +200,10 @@ namespace Teotihuacan.GumRuntimes
             }
             set
             {
-            if (value != null)
-            {
-                mCurrentPortraitCategoryState = value;
-                switch(mCurrentPortraitCategoryState)
+                if (value != null)
                 {
+                    mCurrentPortraitCategoryState = value;
                 }
-            }
             }
         }
         #endregion
