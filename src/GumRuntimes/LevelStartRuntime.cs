@@ -400,25 +400,25 @@ namespace Teotihuacan.GumRuntimes
 		private TextRuntime LevelName {get; set;}
 		private TextRuntime WaveText {get; set;}
 
-                /// <summary>
-                /// The getter and setter dereference LevelName, which is null until
-                /// AssignReferences has found a TextRuntime named "LevelName".
-                /// </summary>
-                public string LevelNameText
+        /// <summary>
+        /// The getter and setter dereference LevelName, which is null until
+        /// AssignReferences has found a TextRuntime named "LevelName".
+        /// </summary>
+        public string LevelNameText
+        {
+            get => LevelName.Text;
+            set
+            {
+                // The change event fires only when the text actually differs, so assigning
+                // the same string twice raises it once.
+                if (LevelName.Text != value)
                 {
-                    get => LevelName.Text;
-                    set
-                    {
-                        // The change event fires only when the text actually differs, so assigning
-                        // the same string twice raises it once.
-                        if (LevelName.Text != value)
-                        {
-                            LevelName.Text = value;
-                            // Raised with null EventArgs, so handlers must not read the args.
-                            LevelNameTextChanged?.Invoke(this, null);
-                        }
-                    }
+                    LevelName.Text = value;
+                    // Raised with null EventArgs, so handlers must not read the args.
+                    LevelNameTextChanged?.Invoke(this, null);
                 }
+            }
+        }
         #region Events
 
         /// <summary>
